@@ -1,0 +1,17 @@
+using UnityEngine;
+
+[System.Serializable]
+public class button_pause_resume : MonoBehaviour {
+	/// <summary>
+	/// Looked up by full scene path, so renaming or moving the pause button breaks resume.
+	/// </summary>
+	public button_pause pausebutton;
+
+	public virtual void Awake(){
+		pausebutton = (button_pause) GameObject.Find("NGUI_root/Camera/Anchor/Panel/Button_pause").GetComponent(typeof(button_pause));
+	}
+
+	public virtual void OnClick(){
+		pausebutton.UnPause();
+	}
+}

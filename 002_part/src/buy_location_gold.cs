@@ -1,0 +1,68 @@
+using UnityEngine;
+
+/// <summary>
+/// Confirmation for unlocking a map location with gold.
+/// </summary>
+[System.Serializable]
+public class buy_location_gold : MonoBehaviour {
+	public GameObject buy_screen;
+	public UILabel buy_screen_text;
+	public UILabel buy_screen_price;
+	public GameObject button_addmoney;
+	public GameObject button_buy_yes;
+	public GameObject button_buy_no;
+	public GameObject button_okay;
+	public string location_name;
+	private GameObject parent_object;
+	public GameObject store_object;
+
+	public virtual void Awake (){
+	}
+
+	public virtual void Start (){
+		if (!buy_screen_text) buy_screen_text = (UILabel) GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_buy_confirmation_gold/Label_text").GetComponent(typeof(UILabel));
+	}
+
+	public virtual void OnClick (){
+		// The price pair is chosen by this object's name; any other name reuses values from the
+		// previous selection.
+		string check_name = name;
+		if (check_name == "location_05_blocker"){
+			Stuff.item_lux = 8666;
+			Stuff.item_na = 7239;
+			location_name = Language.Get("LOCATION_RUINEDTOWN");
+			Stuff.selected_item = "location_05_blocker";
+			Stuff.store_category = "none";
+		} else if (check_name == "location_06_blocker"){
+			Stuff.item_lux = 9016;
+			Stuff.item_na = 7389;
+			location_name = Language.Get("LOCATION_AIRPORT");
+			Stuff.selected_item = "location_06_blocker";
+			Stuff.store_category = "none";
+		}
+		// Both stored values must decode to the same price, e.g. 8666/7-1188 = 50 and 7239/3-2363
+		// = 50; if not, nothing opens.
+		if (Stuff.item_lux/7 - 1188 == Stuff.item_na/3 - 2363){
+			// Both balance slots must cover the price.
+			if (Stuff.item_lux/7 - 1188 <= Stuff.mg_bin_array[7]/6 - 1457 && Stuff.item_na/3 - 2363 <= (Stuff.mg_bin_array[10]-2763)/13){
+				buy_screen.SetActiveRecursively(true);
+				buy_screen_text.text = Language.Get("STORE_UNLOCK") + "  " + location_name;
+				buy_screen_price.text = string.Empty + (Stuff.item_lux/7-1188);
+				button_buy_yes.SetActiveRecursively(true);
+				button_buy_no.SetActiveRecursively(true);
+				button_addmoney.SetActiveRecursively(false);
+				button_okay.SetActiveRecursively(false);
+			} else {
+				buy_screen.SetActiveRecursively(true);
+				// Shows the price with a not-enough note and offers adding money instead of
+				// buying.
+				buy_screen_text.text = "(" + Language.Get("STORE_NOTENOUGH") + ")\n"+Language.Get("STORE_UNLOCK") + "  " + location_name;
+				buy_screen_price.text = string.Empty + (Stuff.item_lux/7-1188);
+				button_buy_yes.SetActiveRecursively(false);
+				button_buy_no.SetActiveRecursively(false);
+				button_addmoney.SetActiveRecursively(true);
+				button_okay.SetActiveRecursively(true);
+			}
+		}
+	}
+}

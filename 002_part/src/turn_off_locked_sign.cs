@@ -1,0 +1,20 @@
+using UnityEngine;
+
+[System.Serializable]
+public class turn_off_locked_sign : MonoBehaviour {
+	public GameObject sign1;
+	public GameObject sign2;
+	public GameObject sign3;
+	public GameObject sign4;
+	
+	public virtual void OnEnable () {
+		// Runs on every enable, so the signs hide as soon as the value reaches 49500. Nothing here
+		// shows them again.
+		if (Stuff.mg_player_array[0] >= 49500){
+			sign1.SetActiveRecursively(false);
+			sign2.SetActiveRecursively(false);
+			sign3.SetActiveRecursively(false);
+			sign4.SetActiveRecursively(false);
+		}
+	}
+}
