@@ -50,7 +50,7 @@ public class EnemyDamageReceiver : MonoBehaviour
 		}
 		if ((bool)GameObject.Find("_SuperSpawner"))
 		{
-			zombie_count = (Zombie_Count)((Component)GameObject.Find("_SuperSpawner")).GetComponent(typeof(Zombie_Count));
+			zombie_count = (Zombie_Count)GameObject.Find("_SuperSpawner").GetComponent(typeof(Zombie_Count));
 		}
 	}
 

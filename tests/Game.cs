@@ -1,0 +1,24 @@
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Each test starts a fresh engine at a scene and drives it with the example's commands.</summary>
+public abstract class Game
+{
+	protected readonly StringWriter output = new StringWriter();
+
+	protected Game(string scene = "BZO_map")
+	{
+		Host.Reset();
+		Commands.Out = output;
+		Commands.Start(scene);
+	}
+
+	protected static void Run(params string[] lines) { foreach (string l in lines) Commands.Execute(l); }
+	protected static string Show(string path, string member) { return Commands.Show(path, member); }
+	protected void NoErrors() { Assert.Empty(Host.Errors); Assert.DoesNotContain("error:", output.ToString()); }
+
+	protected const string Window = "UI_Root/Camera/Anchor/Window_Root/";
+}
