@@ -12,6 +12,8 @@ public abstract class Game
 	protected Game(string scene = "BZO_map")
 	{
 		Host.Reset();
+		typeof(Stuff).TypeInitializer.Invoke(null, null);
+		typeof(itemDB).TypeInitializer.Invoke(null, null);
 		Commands.Out = output;
 		Commands.Start(scene);
 	}
