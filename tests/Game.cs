@@ -12,15 +12,25 @@ public abstract class Game
 	protected Game(string scene = "BZO_map")
 	{
 		Host.Reset();
-		typeof(Stuff).TypeInitializer.Invoke(null, null);
-		typeof(itemDB).TypeInitializer.Invoke(null, null);
+		RerunStaticInitializer(typeof(Stuff));
+		RerunStaticInitializer(typeof(itemDB));
 		Commands.Out = output;
 		Commands.Start(scene);
 	}
 
-	protected static void Run(params string[] lines) { foreach (string l in lines) Commands.Execute(l); }
 	protected static string Show(string path, string member) { return Commands.Show(path, member); }
 	protected void NoErrors() { Assert.Empty(Host.Errors); Assert.DoesNotContain("error:", output.ToString()); }
+	/// <summary>Runs the class's static initializers again (reflection's Invoke skips an initialized class).</summary>
+	static unsafe void RerunStaticInitializer(System.Type type) { ((delegate*<void>)type.TypeInitializer.MethodHandle.GetFunctionPointer())(); }
+
+	protected void Run(params string[] lines)
+	{
+		foreach (string l in lines)
+		{
+			Commands.Execute(l);
+			Assert.DoesNotContain("error:", output.ToString());
+		}
+	}
 
 	protected const string Window = "UI_Root/Camera/Anchor/Window_Root/";
 }

@@ -1,12 +1,9 @@
 using UnityEngine;
 
 /// <summary>
-/// The armour store's price holder: the encoded price pair (bin, aws) of the item the store list
-/// has centred.
+/// The armour store's price holder: works as the guns store's does, for armour, helmets and shoes.
 /// </summary>
 [System.Serializable]
-public class DUU_store_database_armor : MonoBehaviour
+public class DUU_store_database_armor : DUU_store_database_guns
 {
-	public int bin;
-	public int aws;
 }

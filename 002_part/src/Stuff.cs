@@ -11,19 +11,19 @@ public class Stuff
 	// encoded copies the balance labels check against ([4]/[5] money, [7]/[10] gold).
 	public static int[] mg_player_array = new int[17];
 	public static int[] mg_bin_array = NewBalance();
-	public static int[] equip = new int[70];
+	public static int[] equip = NewCounts();
 	public static string[] items_list = Slots(92, "0");
 	public static string[] items_check = Slots(92, "0");
 	public static string[] locked_slots = Slots(9, "0");
 	public static int[] tech_inv = new int[10];
 	public static int[] tech_inv_check = new int[10];
-	public static string[] tech_slot_equipped = Slots(18, "000");
+	public static string[] tech_slot_equipped = EmptyTechSlots();
 	public static string[] weapons_equipped = Slots(2, "000");
 	public static int[] weapon_ammo = new int[34];
-	public static string armor_equipped = "000";
-	public static string helmet_equipped = "000";
-	public static string shoes_equipped = "000";
-	public static int player_level;
+	public static string armor_equipped = "0";
+	public static string helmet_equipped = "0";
+	public static string shoes_equipped = "0";
+	public static int player_level = 1;
 	public static int gold;
 	public static int price;
 	public static int item_bin;
@@ -143,6 +143,31 @@ public class Stuff
 	{
 		string[] slots = new string[size];
 		for (int i = 0; i < size; i++) slots[i] = empty;
+		return slots;
+	}
+
+	/// <summary>XP and the kill counters at zero, encoded as stat_updater and exit_control read them.</summary>
+	static int[] NewCounts()
+	{
+		int[] equip = new int[70];
+		equip[1] = (0 + 1287) * 3;
+		equip[54] = 0 * 12 + 93;
+		equip[55] = 0 * 17 + 48;
+		equip[56] = 0 * 23 + 19;
+		equip[57] = 0 * 37 + 63;
+		return equip;
+	}
+
+	/// <summary>Tech slots 0-4 and equipment slots 14-17 hold the distinct placeholders the loadout writes when it clears them.</summary>
+	static string[] EmptyTechSlots()
+	{
+		string[] slots = Slots(18, "000");
+		slots[0] = "021c305";
+		slots[1] = "07038a320";
+		slots[2] = "003g427089";
+		slots[3] = "08e09046";
+		slots[4] = "019c270424";
+		for (int i = 1; i <= 4; i++) slots[13 + i] = "61927042" + i;
 		return slots;
 	}
 
