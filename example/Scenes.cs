@@ -92,21 +92,34 @@ public static partial class Scenes
 		}
 
 		DUU_store_database_guns[] holders = new DUU_store_database_guns[2];
-		// The gun and armour stores: a list of entries (colliders with store_item_name) that the
-		// player scrolls past the centre highlight, whose ray picks the centred entry's price.
-		for (int st = 0; st < 2; st++)
+		// The gun and armour stores: lists of entries (colliders with store_item_name), 160 apart,
+		// that the player scrolls past the centre highlight, whose ray picks the centred entry.
+		// Each guns tab is one list; only the open tab's list is active.
+		string[][] lists = { new[] { "smallguns", "longguns", "heavyguns", "melee" }, new[] { "armor" } };
+		string[][] items = { Series("gun", 1, 8).ToArray(), Series("gun", 9, 15).ToArray(), Series("gun", 16, 25).ToArray(), Series("gun", 27, 33).ToArray(),
+			Series("arm", 1, 4).Concat(Series("hel", 1, 4)).Concat(Series("sho", 1, 5)).ToArray() };
+		for (int st = 0, n = 0; st < 2; st++)
 		{
 			string store = Window + (st == 0 ? "Panel_store_guns" : "Panel_store_armor");
 			Obj(store, 0, st * -3000, 0);
 			holders[st] = st == 0 ? Add<DUU_store_database_guns>(store + "/UIPanel_store_window/Centered Item Highlight/slider_ray_shoot")
 				: Add<DUU_store_database_armor>(store + "/UIPanel_store_window/Centered Item Highlight/slider_ray_shoot");
+			Obj(store + "/UIPanel_store_window/Centered Item Highlight", 0, -12.5f, 0);
 			Obj(store + "/UIPanel_store_window/Centered Item Highlight/slider_ray_shoot").transform.localPosition = new Vector3(0, 0, -50);
-			string[] items = st == 0 ? Series("gun", 1, 25).ToArray() : Series("arm", 1, 4).Concat(Series("hel", 1, 4)).Concat(Series("sho", 1, 5)).ToArray();
-			for (int i = 0; i < items.Length; i++)
+			foreach (string list in lists[st])
 			{
-				GameObject entry = Obj(store + "/UIPanel_store_window/UIGrid/" + items[i], 160 * i, 0, 0);
-				entry.AddComponent<store_item_name>().item_name = items[i];
-				entry.AddComponent<BoxCollider>().size = new Vector3(150, 100, 10);
+				string panel = store + "/UIPanel_store_window/UIPanel_" + list;
+				Add<UIPanel>(panel).clipRange = new Vector4(0, -60, 600, 400);
+				SpringPanel spring = Add<SpringPanel>(panel);
+				spring.target = Obj(panel, 0, -12.5f, 0).transform.localPosition;
+				spring.enabled = false;
+				for (int i = 0; i < items[n].Length; i++)
+				{
+					GameObject entry = Obj(panel + "/" + items[n][i], 0, -160 * i, 0);
+					entry.AddComponent<store_item_name>().item_name = items[n][i];
+					entry.AddComponent<BoxCollider>().size = new Vector3(500, 150, 10);
+				}
+				if (n++ % 4 != 0) Obj(panel).SetActive(false);
 			}
 			buy_store_item buy = Add<buy_store_item>(store + "/Panel_buttons/Button_buy");
 			buy.buy_screen = confirm[0];
@@ -170,8 +183,127 @@ public static partial class Scenes
 		Add<everyplay_closepanel>(Window + "Panel_replays/Button_close").facebook_panel = Obj(Window + "Panel_replays", 3300, -1700, -20).transform;
 		Add<button_rate>(Window + "Panel_buttons/Button_rate");
 		Obj(Window + "blocker", -2000, 0, -40).AddComponent<blocker_reset_timer>();
+		MenuTabsAndLevelUp();
 		foreach (GameObject c in confirm) c.SetActive(false);
 		Obj(Window + "Panel_store_armor").SetActive(false);
+	}
+
+	/// <summary>A prefab: an object outside the scene that Instantiate copies.</summary>
+	static GameObject Prefab(string name) { return Host.MakeAsset(new GameObject(name)); }
+
+	/// <summary>The menu's tabs, stats screen, level-up panels, lock signs, date, cloud-sync notice and quit screen.</summary>
+	static void MenuTabsAndLevelUp()
+	{
+		// Tabs, in the order the menu shows them.
+		Add<current_button_bank>(Window + "Panel_buttons/Button_bank");
+		Add<current_button_dailymissions>(Window + "Panel_buttons/Button_dailymissions");
+		Add<current_button_stats>(Window + "Panel_buttons/Button_stats");
+		Add<current_button_store>(Window + "Panel_buttons/Button_store");
+		Add<current_button_store_guns>(Window + "Panel_store/Button_guns");
+		Add<current_button_store_armor>(Window + "Panel_store/Button_armor");
+		Add<current_button_store_boosttech>(Window + "Panel_store/Button_boosttech");
+		Add<current_button_store_equipment>(Window + "Panel_store/Button_equipment");
+		Add<current_button_store_bank>(Window + "Panel_store/Button_bank");
+		Add<current_button_store_fromMission>(Window + "Panel_mission/Button_store");
+
+		// Stats screen: its tabs switch between the stats list and the achievements list.
+		const string Stats = Window + "Panel_stats/";
+		Add<switch_stats_items>(Window + "Panel_stats");
+		foreach (string tab in new[] { "button_stats", "button_achievements" })
+		{
+			Add<current_button_generic>(Stats + tab);
+			Sprite<UISlicedSprite>(Stats + tab + "/Background").transform.localScale = new Vector3(200, 50, 1);
+		}
+		Add<return_to_missionlog>(Stats + "button_missionlog");
+		Add<return_to_missions_B>(Stats + "button_missions_B");
+		stat_updater stats = Add<stat_updater>(Stats + "UIPanel_stats");
+		stats.player_level = Label(Stats + "UIPanel_stats/Label_level");
+		stats.total_xp = Label(Stats + "UIPanel_stats/Label_xp");
+		stats.missions_played = Label(Stats + "UIPanel_stats/Label_missions_played");
+		stats.missions_completed = Label(Stats + "UIPanel_stats/Label_missions_completed");
+		stats.total_kills = Label(Stats + "UIPanel_stats/Label_kills");
+		stats.headshots = Label(Stats + "UIPanel_stats/Label_headshots");
+		stats.boss_kills = Label(Stats + "UIPanel_stats/Label_boss_kills");
+		stats.melee_kills = Label(Stats + "UIPanel_stats/Label_melee_kills");
+		Obj(Stats + "UIPanel_achievements");
+
+		// Level-up panels, parked off screen until a level-up: the unlocks (old and new pricing)
+		// and the new-pricing gun with its gold reward.
+		const string Up = Window + "Panel_levelup/";
+		Obj(Window + "Panel_levelup", 0, 2000, -10);
+		LevelUp_Control up = Add<LevelUp_Control>(Window + "Panel_levelup");
+		up.levelup_panel = Obj(Window + "Panel_levelup");
+		up.levelup_title = Label(Up + "Label_title");
+		GameObject[] buttons = new GameObject[3], backgrounds = new GameObject[3], images = new GameObject[3];
+		for (int b = 0; b < 3; b++)
+		{
+			buttons[b] = Obj(Up + "button" + (b + 1));
+			backgrounds[b] = Obj(Up + "button" + (b + 1) + "/Background");
+			images[b] = Sprite<UISprite>(Up + "button" + (b + 1) + "/Image").gameObject;
+		}
+		up.button1 = buttons[0]; up.button2 = buttons[1]; up.button3 = buttons[2];
+		up.button1_background = backgrounds[0]; up.button2_background = backgrounds[1]; up.button3_background = backgrounds[2];
+		up.button1_sprite_obj = images[0]; up.button2_sprite_obj = images[1]; up.button3_sprite_obj = images[2];
+		up.button1_sprite = images[0].GetComponent<UISprite>(); up.button2_sprite = images[1].GetComponent<UISprite>(); up.button3_sprite = images[2].GetComponent<UISprite>();
+		LevelUp_closepanel close = Add<LevelUp_closepanel>(Up + "Button_close");
+		close.staranim_prefab = Prefab("staranim");
+		close.location_5 = Obj(Window + "Panel_map/location_05");
+		close.location_6 = Obj(Window + "Panel_map/location_06");
+		close.everyplay_panel = Obj(Window + "Panel_replays").transform;
+		close.everyplay_unlocknote = Obj(Window + "Panel_replays/Label_unlocknote");
+		Add<LevelUp_hideButtonPanel>(Window + "Panel_buttons").buttons_panel = Obj(Window + "Panel_buttons");
+
+		const string Gun = Window + "Panel_levelup_gun/";
+		LevelUp_Control_BZO gun = Add<LevelUp_Control_BZO>(Window + "Panel_levelup_gun");
+		Obj(Window + "Panel_levelup_gun").transform.localPosition = new Vector3(0, 2000, -10);
+		gun.levelup_panel = Obj(Window + "Panel_levelup_gun");
+		gun.levelup_title = Label(Gun + "Label_title");
+		gun.button1 = Obj(Gun + "button1");
+		gun.button1_background = Obj(Gun + "button1/Background");
+		gun.button1_sprite = Sprite<UISprite>(Gun + "button1/Image");
+		gun.button1_sprite_obj = Obj(Gun + "button1/Image");
+		gun.button_reward = Obj(Gun + "Button_reward").transform;
+		Obj(Gun + "Button_reward").AddComponent<AudioSource>();
+		gun.chaChing = Add<ChaChing>(Gun + "Button_reward");
+		gun.chaChing.chaching = AudioClip.Create("chaching", 44100, 1, 44100, false, false);
+
+		// From the level-up gun to its row in the guns store.
+		const string List = Window + "Panel_store_guns/UIPanel_store_window/UIPanel_";
+		current_button_store_LevelUp toStore = Add<current_button_store_LevelUp>(Gun + "button1");
+		toStore.itemsprite = gun.button1_sprite;
+		toStore.store_guns = Add<Animation>(Window + "Panel_store_guns");
+		toStore.UIbutton_anim = Add<UIButtonPlayAnimation_ZO>(Gun + "button1");
+		toStore.smallguns_panel = Obj(List + "smallguns").transform;
+		toStore.longguns_panel = Obj(List + "longguns").transform;
+		toStore.heavyguns_panel = Obj(List + "heavyguns").transform;
+		toStore.melee_panel = Obj(List + "melee").transform;
+		toStore.smallguns_panel_clipping = Obj(List + "smallguns").GetComponent<UIPanel>();
+		toStore.longguns_panel_clipping = Obj(List + "longguns").GetComponent<UIPanel>();
+		toStore.heavyguns_panel_clipping = Obj(List + "heavyguns").GetComponent<UIPanel>();
+		toStore.melee_panel_clipping = Obj(List + "melee").GetComponent<UIPanel>();
+		toStore.smallguns_panel_spring = Obj(List + "smallguns").GetComponent<SpringPanel>();
+		toStore.longguns_panel_spring = Obj(List + "longguns").GetComponent<SpringPanel>();
+		toStore.heavyguns_panel_spring = Obj(List + "heavyguns").GetComponent<SpringPanel>();
+		toStore.melee_panel_spring = Obj(List + "melee").GetComponent<SpringPanel>();
+
+		// Lock signs on the map, the date, the cloud-sync notice and the quit screen.
+		turn_off_locked_sign signs = Add<turn_off_locked_sign>(Window + "Panel_map");
+		signs.sign1 = Obj(Window + "Panel_map/lock_sign_1"); signs.sign2 = Obj(Window + "Panel_map/lock_sign_2");
+		signs.sign3 = Obj(Window + "Panel_map/lock_sign_3"); signs.sign4 = Obj(Window + "Panel_map/lock_sign_4");
+		Label(Window + "Panel_topbar/Label_date");
+		Add<show_date>(Window + "Panel_topbar/Label_date");
+		cloudsync_notice cloud = Add<cloudsync_notice>(Window + "Panel_topbar");
+		cloud.cloudsync_button = Obj(Window + "Panel_topbar/Button_cloudsync");
+		cloud.cloudsync_label = Label(Window + "Panel_topbar/Button_cloudsync/Label");
+		cloud.cloudsync_sprite = Sprite<UISprite>(Window + "Panel_topbar/Button_cloudsync/Icon");
+		Obj("MusicPlayer").AddComponent<AudioSource>().clip = AudioClip.Create("menu_music", 44100 * 60, 1, 44100, false, false);
+		Add<music_player>("MusicPlayer");
+		exit_control exit = Add<exit_control>(Window + "Panel_exit");
+		exit.button_exit = Obj(Window + "Panel_exit/Button_exit");
+		exit.button_no = Obj(Window + "Panel_exit/Button_no");
+		exit.button_other = Obj(Window + "Panel_exit/Button_other");
+		exit.label_reallyexit = Label(Window + "Panel_exit/Label_reallyexit").gameObject;
+		exit.background_blue = Obj(Window + "Panel_exit/Background_blue");
 	}
 
 	/// <summary>prefix + each number from first to last: "gun1", "gun2", ...</summary>

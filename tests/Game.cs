@@ -14,6 +14,7 @@ public abstract class Game
 		Host.Reset();
 		RerunStaticInitializer(typeof(Stuff));
 		RerunStaticInitializer(typeof(itemDB));
+		System.Console.SetOut(output);
 		Commands.Out = output;
 		Commands.Start(scene);
 	}
@@ -31,6 +32,8 @@ public abstract class Game
 			Assert.DoesNotContain("error:", output.ToString());
 		}
 	}
+
+	protected string Label(string path) { string shown = Commands.Show(path); int at = shown.IndexOf("text=\""); return shown.Substring(at + 6, shown.LastIndexOf('"') - at - 6); }
 
 	protected const string Window = "UI_Root/Camera/Anchor/Window_Root/";
 }

@@ -48,7 +48,7 @@ public class MenuTests : Game
 	[Fact]
 	public void StoreBuyOpensNotEnoughThenTheConfirmationWithThePrice()
 	{
-		Run("set " + Guns + "UIPanel_store_window/UIGrid Transform.localPosition (-320,0,0)", "frames 1", "click " + Guns + "Panel_buttons/Button_buy");
+		Run("set " + Guns + "UIPanel_store_window/UIPanel_smallguns Transform.localPosition (0,307.5,0)", "frames 1", "click " + Guns + "Panel_buttons/Button_buy");
 		Assert.Equal("gun3", Stuff.selected_item);
 		Assert.Contains("text=\"Not enough\"", Commands.Show(Confirm + "Label_text"));
 		Assert.Equal(Confirm + "Button_yes: inactive", Commands.Show(Confirm + "Button_yes"));
@@ -65,7 +65,7 @@ public class MenuTests : Game
 	[Fact]
 	public void BuyAmmoChargesTheCostAndIsRefusedWithoutMoney()
 	{
-		Run("set " + Guns + "UIPanel_store_window/UIGrid Transform.localPosition (-160,0,0)", "frames 1", "click " + Guns + "Panel_buttons/Button_buyammo");
+		Run("set " + Guns + "UIPanel_store_window/UIPanel_smallguns Transform.localPosition (0,147.5,0)", "frames 1", "click " + Guns + "Panel_buttons/Button_buyammo");
 		Assert.Equal(0, Stuff.mg_player_array[10]);
 		Run("click " + Window + "Panel_debug/Button_addmoney", "click " + Guns + "Panel_buttons/Button_buyammo", "frames 1");
 		Assert.Contains("text=\"" + (7000 - itemDB.ammo_cost[2]) + "\"", Commands.Show(Window + "Panel_topbar/Label_money"));

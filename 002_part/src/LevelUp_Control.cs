@@ -248,7 +248,7 @@ public class LevelUp_Control : MonoBehaviour
             }
             else if (oldPricingLevel == 15)
             {
-                levelup_array = new int[] {2, 68, 40, 0};
+                levelup_array = new int[] {2, 68, 55, 0};
             }
             else if (oldPricingLevel == 16)
             {

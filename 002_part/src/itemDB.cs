@@ -9,7 +9,7 @@ public class itemDB
 	public const int size = 92;
 	public static string[] name = new string[size];
 	public static string[] hgc = new string[size];
-	public static string[] sprite = new string[size];
+	public static string[] sprite = WeaponSprites();
 	public static Vector2[] spriteSize = new Vector2[size];
 	public static int[] cashprice = new int[size];
 	public static int[] bin = new int[size];
@@ -30,4 +30,12 @@ public class itemDB
 	public static float[] reloadboost = new float[size];
 	public static float[] speedboost = new float[size];
 	public static float[] accuracyboost = new float[size];
+
+	/// <summary>Weapon sprite names by ID, as the loadout names them: "gun1" to "gun33".</summary>
+	static string[] WeaponSprites()
+	{
+		string[] sprites = new string[size];
+		for (int i = 1; i <= 33; i++) sprites[i] = "gun" + i;
+		return sprites;
+	}
 }

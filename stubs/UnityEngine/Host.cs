@@ -118,6 +118,17 @@ namespace UnityEngine
 
 		internal static void Register(GameObject go) { s_objects.Add(go); }
 
+		/// <summary>Takes the object and its children out of the scene: an asset (a prefab) that Instantiate copies.</summary>
+		public static GameObject MakeAsset(GameObject go)
+		{
+			Walk(go, g =>
+			{
+				s_objects.Remove(g);
+				foreach (Component c in g.m_components) { s_components.Remove(c); if (c is MonoBehaviour) s_pendingWake.Remove((MonoBehaviour)c); }
+			});
+			return go;
+		}
+
 		internal static void ComponentAdded(Component c)
 		{
 			s_components.Add(c);
