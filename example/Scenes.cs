@@ -184,6 +184,7 @@ public static partial class Scenes
 		Add<button_rate>(Window + "Panel_buttons/Button_rate");
 		Obj(Window + "blocker", -2000, 0, -40).AddComponent<blocker_reset_timer>();
 		MenuTabsAndLevelUp();
+		WorldMap();
 		foreach (GameObject c in confirm) c.SetActive(false);
 		Obj(Window + "Panel_store_armor").SetActive(false);
 	}
@@ -304,6 +305,38 @@ public static partial class Scenes
 		exit.button_other = Obj(Window + "Panel_exit/Button_other");
 		exit.label_reallyexit = Label(Window + "Panel_exit/Label_reallyexit").gameObject;
 		exit.background_blue = Obj(Window + "Panel_exit/Background_blue");
+	}
+
+	/// <summary>The map's mission pins and mission panel, the tip label and the daily video reward.</summary>
+	static void WorldMap()
+	{
+		Add<_Mission_Generator_ZO>("MISSION_GENERATOR");
+		Label(Window + "Panel_mission/mission_title");
+		Label(Window + "Panel_mission/mission_description");
+		mission_helper_video helper = Add<mission_helper_video>(Window + "Panel_mission");
+		helper.helper_sprite = Sprite<UISprite>(Window + "Panel_mission/Helper/Icon");
+		helper.helper_label = Label(Window + "Panel_mission/Helper/Label");
+		for (int i = 0; i <= 6; i++)
+		{
+			string pin = Window + "Panel_map/location_0" + i;
+			Label(pin + "/Label");
+			Add<Mission_Selector_Infinite_ZO>(pin).english_font = Font("English");
+		}
+		Label(Window + "Panel_mission/Label_tip");
+		Add<tip_selector>(Window + "Panel_mission/Label_tip");
+
+		const string Video = Window + "Panel_video/";
+		Video_control video = Add<Video_control>(Window + "Panel_video");
+		Obj(Window + "Panel_video").AddComponent<AudioSource>().clip = AudioClip.Create("reward", 44100, 1, 44100, false, false);
+		video.video_ad_panel = Obj(Window + "Panel_video_reward", 0, 2000, -45);
+		video.group_ON = Obj(Video + "group_ON");
+		video.group_OFF = Obj(Video + "group_OFF");
+		video.no_video_descrip = Label(Video + "group_OFF/Label_description");
+		video.equip_sprite = Sprite<UISprite>(Window + "Panel_video_reward/equip_sprite");
+		video.equip_sprite_obj = video.equip_sprite.gameObject;
+		video.currency_sprite = Sprite<UISprite>(Window + "Panel_video_reward/currency_sprite");
+		video.currency_sprite_obj = video.currency_sprite.gameObject;
+		video.amount_label = Label(Window + "Panel_video_reward/Label_amount");
 	}
 
 	/// <summary>prefix + each number from first to last: "gun1", "gun2", ...</summary>

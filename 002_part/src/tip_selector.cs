@@ -103,7 +103,7 @@ public class tip_selector : MonoBehaviour {
 		reminders[4] = Language.Get("TIPS_LOW_4");
 		
 		attack_tips[0] = Language.Get("TIP_ATTACK_0");
-		attack_tips[1] = Language.Get("TIP_ATTACK_0");
+		attack_tips[1] = Language.Get("TIP_ATTACK_1");
 		survive_tips[0] = Language.Get("TIP_SURVIVE_0");
 		gather_tips[0] = Language.Get("TIP_GATHER_0");
 		gather_tips[1] = Language.Get("TIP_GATHER_1");
