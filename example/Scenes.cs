@@ -17,6 +17,7 @@ public static partial class Scenes
 		switch (scene)
 		{
 			case "BZO_map": BZO_map(); break;
+			case "tutorial_BZO": Tutorial(); break;
 			default: Debug.LogError("Level '" + scene + "' is not in the build"); break;
 		}
 	}
@@ -185,6 +186,7 @@ public static partial class Scenes
 		Obj(Window + "blocker", -2000, 0, -40).AddComponent<blocker_reset_timer>();
 		MenuTabsAndLevelUp();
 		WorldMap();
+		Loadout();
 		foreach (GameObject c in confirm) c.SetActive(false);
 		Obj(Window + "Panel_store_armor").SetActive(false);
 	}
@@ -337,6 +339,102 @@ public static partial class Scenes
 		video.currency_sprite = Sprite<UISprite>(Window + "Panel_video_reward/currency_sprite");
 		video.currency_sprite_obj = video.currency_sprite.gameObject;
 		video.amount_label = Label(Window + "Panel_video_reward/Label_amount");
+	}
+
+	/// <summary>The loadout screen: the slots, the item lists with each row's buttons, and the lock objects.</summary>
+	static void Loadout()
+	{
+		const string L = Window + "Panel_loadout/";
+		loadout_switch_inventory_ZO loadout = Add<loadout_switch_inventory_ZO>(Window + "Panel_loadout");
+		foreach (string b in new[] { "button_back_default", "button_back_mission" }) Obj(L + b);
+		string[] slots = { "Select Weapon 1", "Select Weapon 2", "Select Armor", "Select Helmet", "Select Shoes", "Tech 1", "Tech 2", "Tech 3", "Tech 4", "Tech 5", "Select Equip 1", "Select Equip 2", "Select Equip 3", "Select Equip 4" };
+		foreach (string slot in slots)
+		{
+			Sprite<UISprite>(L + slot + "/Image");
+			Label(L + slot + "/Label");
+			Obj(L + slot + "/Background_highlight");
+			Obj(L + slot + "/Powerup");
+			Add<current_inventory_slot>(L + slot);
+		}
+		foreach (string slot in new[] { "Select Weapon 2 LOCK", "Select Equip 3 LOCK", "Select Equip 4 LOCK", "Tech 3 LOCK", "Tech 4 LOCK", "Tech 5 LOCK" })
+			Add<Loadout_UnlockSlot>(L + slot).loadout_script = loadout;
+		current_inventory_slot_ZO_NonStop nonstop = Add<current_inventory_slot_ZO_NonStop>(L + "Select NonStop");
+		nonstop.nonstop_image = Sprite<UISprite>(L + "Select NonStop/Image");
+		nonstop.metalbackground = Obj(L + "Select NonStop/Background_metal").transform;
+		Obj(L + "Select NonStop/Background_highlight");
+
+		// Item lists: one row per item, named as the item ("gun1", "arm2", "pow3", "equ1", ...).
+		string[][] lists = { new[] { "guns", "gun" }, new[] { "armor", "arm" }, new[] { "helmets", "hel" }, new[] { "shoes", "sho" } };
+		foreach (string[] list in lists)
+			foreach (string item in list[1] == "gun" ? Series("gun", 1, 25).Concat(Series("gun", 27, 33)) : Series(list[1], 1, 4))
+			{
+				string row = L + "UIPanel_" + list[0] + "/UIGrid_" + list[0] + "/" + item;
+				Add<current_inventory_item>(row);
+				Sprite<UISlicedSprite>(row + "/Buttons_Group/background");
+				Sprite<UISlicedSprite>(row + "/Buttons_Group/Button/button");
+				Label(row + "/Buttons_Group/Button/button_label");
+				Obj(row + "/Buttons_Group/padlock");
+			}
+		foreach (string item in Series("pow", 1, 6).Concat(Series("equ", 1, 6)))
+		{
+			string row = L + (item.StartsWith("pow") ? "UIPanel_tech/UIGrid_tech/" : "UIPanel_equ/UIGrid_equ/") + item;
+			Sprite<UISlicedSprite>(row + "/Buttons_Group_equpment/background");
+			Add<equipmenu_equip_equips>(row + "/Buttons_Group_equpment/Button_equip");
+			Label(row + "/Buttons_Group_equpment/Button_equip/button_label");
+			Add<equipmenu_buy_equips>(row + "/Buttons_Group_equpment/Button_buy");
+			Label(row + "/Buttons_Group_equpment/Button_buy/button_label");
+			UILabel amount = Label(row + "/Group/Label");
+			if (item.StartsWith("pow")) loadout.power_amount[int.Parse(item.Substring(3))] = amount;
+		}
+		foreach (string list in new[] { "tech", "nonstop" })
+		{
+			Add<current_inventory_item>(L + "UIPanel_" + list + "/UIGrid_" + list + "/pow7");
+			Label(L + "UIPanel_" + list + "/UIGrid_" + list + "/pow7/Buttons_Group/Button/button_label");
+		}
+
+		// Inspector links: the lists, the money and gold dialogs, fonts and the star effect.
+		loadout.inventory_window = Obj(L + "Inventory_window");
+		loadout.gun_inventory = Obj(L + "UIPanel_guns");
+		loadout.armor_inventory = Obj(L + "UIPanel_armor");
+		loadout.helmet_inventory = Obj(L + "UIPanel_helmets");
+		loadout.shoes_inventory = Obj(L + "UIPanel_shoes");
+		loadout.tech_inventory = Obj(L + "UIPanel_tech");
+		loadout.nonstop_inventory = Obj(L + "UIPanel_nonstop");
+		loadout.equ_inventory = Obj(L + "UIPanel_equ");
+		const string Cash = Window + "Panel_buy_confirmation/", Gold = Window + "Panel_buy_confirmation_gold/";
+		loadout.buy_screen = Obj(Window + "Panel_buy_confirmation");
+		loadout.buy_screen_text = Obj(Cash + "Label_text").GetComponent<UILabel>();
+		loadout.buy_screen_price = Obj(Cash + "Label_price").GetComponent<UILabel>();
+		loadout.button_buy_yes = Obj(Cash + "Button_yes"); loadout.button_buy_no = Obj(Cash + "Button_no");
+		loadout.button_addmoney = Obj(Cash + "Button_add_money"); loadout.button_okay = Obj(Cash + "Button_okay");
+		loadout.unlock_screen = Obj(Window + "Panel_buy_confirmation_gold");
+		loadout.unlock_screen_text = Obj(Gold + "Label_text").GetComponent<UILabel>();
+		loadout.unlock_screen_price = Obj(Gold + "Label_price").GetComponent<UILabel>();
+		loadout.button_unlock_yes = Obj(Gold + "Button_yes"); loadout.button_unlock_no = Obj(Gold + "Button_no");
+		loadout.button_unlock_addmoney = Obj(Gold + "Button_add_money"); loadout.button_unlock_okay = Obj(Gold + "Button_okay");
+		loadout.star_effect = Prefab("star_effect");
+		loadout.non_stop_button = Obj(L + "Select NonStop");
+		loadout.english_font = Font("English");
+
+		// The two ways in: from the menu and from the mission panel.
+		current_button_loadout menu = Add<current_button_loadout>(Window + "Panel_buttons/Button_loadout");
+		current_button_loadout_fromMission mission = Add<current_button_loadout_fromMission>(Window + "Panel_mission/Button_loadout");
+		menu.loadout_script = mission.loadout_script = loadout;
+		menu.store_armor = mission.store_armor = Obj(Window + "Panel_store_armor");
+		menu.store_equipment = mission.store_equipment = Obj(Window + "Panel_store_equipment");
+		menu.store_guns = mission.store_guns = Obj(Window + "Panel_store_guns");
+	}
+
+	const string Hud = "NGUI_root/Camera/Anchor/";
+
+	/// <summary>The tutorial level: its pause menu, whose exit skips the tutorial.</summary>
+	static void Tutorial()
+	{
+		Add<button_pause_tutorial>(Hud + "Panel/Button_pause").pause_panel = Obj(Hud + "Panel_pause");
+		button_pause_exit_tutorial exit = Add<button_pause_exit_tutorial>(Hud + "Panel_pause/Button_exit");
+		exit.label_top = Label(Hud + "Panel_pause/Label_top", "Paused");
+		exit.label_bot = Label(Hud + "Panel_pause/Label_bot");
+		Obj(Hud + "Panel_pause").SetActive(false);
 	}
 
 	/// <summary>prefix + each number from first to last: "gun1", "gun2", ...</summary>

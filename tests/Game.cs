@@ -36,4 +36,5 @@ public abstract class Game
 	protected string Label(string path) { string shown = Commands.Show(path); int at = shown.IndexOf("text=\""); return shown.Substring(at + 6, shown.LastIndexOf('"') - at - 6); }
 
 	protected const string Window = "UI_Root/Camera/Anchor/Window_Root/";
+	protected const string Hud = "NGUI_root/Camera/Anchor/";
 }

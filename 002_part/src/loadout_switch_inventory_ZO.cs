@@ -373,8 +373,8 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
         // directly.
         equipped_weapon1 = Stuff.weapons_equipped[0] as string;
         equipped_weapon2 = Stuff.weapons_equipped[1] as string;
-        equipped_helmet = Stuff.armor_equipped as string;
-        equipped_armor = Stuff.helmet_equipped as string;
+        equipped_helmet = Stuff.helmet_equipped as string;
+        equipped_armor = Stuff.armor_equipped as string;
         equipped_shoes = Stuff.shoes_equipped as string;
         Stuff_inventory_item_selected = Stuff.inventory_item_selected;
         Stuff_inventory_item = Stuff.inventory_item as string;
