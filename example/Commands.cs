@@ -124,7 +124,7 @@ public static class Commands
 		Write(target.GetType(), target, member.Substring(dot + 1), value);
 	}
 
-	/// <summary>Sets Class.member[i] of a static class of the game.</summary>
+	/// <summary>Sets Class.member[i] of a static class of the game (or of the engine, such as Time.timeScale).</summary>
 	public static void Set(string member, string value)
 	{
 		int dot = member.IndexOf('.');
@@ -133,7 +133,7 @@ public static class Commands
 
 	static Type StaticType(string name)
 	{
-		Type t = typeof(Commands).Assembly.GetReferencedAssemblies().Select(Assembly.Load).Select(a => a.GetType(name)).FirstOrDefault(x => x != null);
+		Type t = typeof(Commands).Assembly.GetReferencedAssemblies().Select(Assembly.Load).Select(a => a.GetType(name) ?? a.GetType("UnityEngine." + name)).FirstOrDefault(x => x != null);
 		if (t == null) throw new ArgumentException("no class " + name);
 		return t;
 	}

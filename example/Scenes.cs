@@ -18,6 +18,8 @@ public static partial class Scenes
 		{
 			case "BZO_map": BZO_map(); break;
 			case "tutorial_BZO": Tutorial(); break;
+			case "level_town_hood": case "level_airport_front": case "level_base": case "level_town_beachfront":
+			case "level_town_city": case "level_town_supermarket": case "level_airport_back": Mission(); break;
 			default: Debug.LogError("Level '" + scene + "' is not in the build"); break;
 		}
 	}
@@ -434,6 +436,82 @@ public static partial class Scenes
 		button_pause_exit_tutorial exit = Add<button_pause_exit_tutorial>(Hud + "Panel_pause/Button_exit");
 		exit.label_top = Label(Hud + "Panel_pause/Label_top", "Paused");
 		exit.label_bot = Label(Hud + "Panel_pause/Label_bot");
+		Obj(Hud + "Panel_pause").SetActive(false);
+	}
+
+	static AudioClip Clip(string name, float seconds = 1f) { return AudioClip.Create(name, (int)(44100 * seconds), 1, 44100, false, false); }
+
+	/// <summary>The layout the seven mission levels share: the player and its guns, the spawner, the clock, the input manager and the HUD.</summary>
+	static void Mission()
+	{
+		Add<player_setup>("INIT").blanksound = Clip("blank");
+		GameObject player = Obj("Player");
+		player.tag = "Player";
+		Add<PlayerHealth>("Player");
+		melee_hitboxes melee = Add<melee_hitboxes>("Player");
+		Add<DemoFppCharaJS>("Player");
+		Add<CharacterMotor>("Player");
+		Add<CharacterController>("Player");
+		Add<ImpactReceiver>("Player");
+		Obj("Player/left_target", -1.5f, 0, 1);
+		Obj("Player/right_target", 1.5f, 0, 1);
+		Add<PlayerWeapons>("Player/Weapon Camera").transform.localPosition = new Vector3(0, 0.8f, 0);
+		HitBox[] hitboxes = new HitBox[7];
+		GameObject[] effects = { Prefab("blood_hit"), Prefab("blood_hit2"), Prefab("concrete_hit"), Prefab("metal_hit"), Prefab("wood_hit") };
+		foreach (string gun in Series("gun", 1, 25).Concat(Series("gun", 27, 33)))
+		{
+			string path = "Player/Weapon Camera/GunMotion/" + gun;
+			GunScript script = Add<GunScript>(path);
+			Add<weapon_ammo_NGUI>(path);
+			if (int.Parse(gun.Substring(3)) < 27) continue;
+			script.melee = true;
+			HitBox box = hitboxes[int.Parse(gun.Substring(3)) - 27] = Add<HitBox>(path + "/HitBox");
+			box.GunScript = script;
+			box.weapon_swing = Clip("swing", 0.5f);
+			box.blood_hit_effect = effects[0]; box.blood_hit_effect2 = effects[1];
+			box.concrete_hit_effect = effects[2]; box.metal_hit_effect = effects[3]; box.wood_hit_effect = effects[4];
+			Add<AudioSource>(path + "/HitBox");
+			BoxCollider reach = Add<BoxCollider>(path + "/HitBox");
+			reach.isTrigger = true;
+			reach.center = new Vector3(0, 0, 1);
+			reach.size = new Vector3(1, 1, 1.5f);
+		}
+		melee.mel_A_HitBox = hitboxes[0]; melee.mel_B_HitBox = hitboxes[1]; melee.mel_C_HitBox = hitboxes[2]; melee.mel_D_HitBox = hitboxes[3];
+		melee.mel_E_HitBox = hitboxes[4]; melee.mel_F_HitBox = hitboxes[5]; melee.mel_G_HitBox = hitboxes[6];
+		const string Cam = "Player/Weapon Camera/cam_animnode/mainCam";
+		Add<Animation>(Cam);
+		Add<DeathEffects>(Cam);
+		foreach (string item in new[] { "gas", "food", "meds" }) Obj(Cam + "/Gather_Cam/" + item);
+
+		Add<Zombie_Count>("_SuperSpawner");
+		Add<timer>("Timer");
+		Add<AudioSource>("MusicPlayer").clip = Clip("mission_music", 120);
+		Add<music_player>("MusicPlayer").mission_complete = Clip("mission_complete", 5);
+		Add<DemoFppGameJS>("Control_Freak");
+		Add<InputManager>("Manager/InputManager");
+		foreach (string button in new[] { "Fire1", "Reload" })
+		{
+			Key key = Add<Key>("Manager/InputManager/" + button);
+			key.key = button;
+			key.input = Add<InputItem>("Manager/InputManager/" + button);
+		}
+
+		// The HUD: subtitle, pause button and panel, clock, and the weapon buttons.
+		Label(Hud + "Panel/Subtitle");
+		button_pause pause = Add<button_pause>(Hud + "Panel/Button_pause");
+		pause.pause_panel = Obj(Hud + "Panel_pause");
+		pause.slider = Add<UISlider>(Hud + "Panel_pause/Slider_look");
+		pause.slider_smoothing = Add<UISlider>(Hud + "Panel_pause/Slider_smoothing");
+		Label(Hud + "Panel/Label_timer");
+		Add<timer_reader>(Hud + "Panel/Label_timer");
+		const string Weapon = Hud + "Panel_weapon/";
+		Label(Weapon + "Button_reload/Label_ammo");
+		Label(Weapon + "Button_reload/Label_buyammo");
+		Obj(Weapon + "Button_reload/sprite_money");
+		Sprite<UISprite>(Weapon + "Button_reload/weapon_icon");
+		Add<AudioSource>(Weapon + "Button_reload").clip = Clip("chaching");
+		Add<buy_ammo_ingame>(Weapon + "Button_reload");
+		Sprite<UISprite>(Weapon + "Button_next_gun/weapon_2nd", "ammo_icon");
 		Obj(Hud + "Panel_pause").SetActive(false);
 	}
 

@@ -21,8 +21,13 @@ public abstract class Game
 
 	protected static string Show(string path, string member) { return Commands.Show(path, member); }
 	protected void NoErrors() { Assert.Empty(Host.Errors); Assert.DoesNotContain("error:", output.ToString()); }
-	/// <summary>Runs the class's static initializers again (reflection's Invoke skips an initialized class).</summary>
-	static unsafe void RerunStaticInitializer(System.Type type) { ((delegate*<void>)type.TypeInitializer.MethodHandle.GetFunctionPointer())(); }
+	/// <summary>Clears the class's static fields and runs its static initializers again (reflection's Invoke skips an initialized class).</summary>
+	static unsafe void RerunStaticInitializer(System.Type type)
+	{
+		foreach (System.Reflection.FieldInfo f in type.GetFields(System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
+			if (!f.IsLiteral) f.SetValue(null, f.FieldType.IsValueType ? System.Activator.CreateInstance(f.FieldType) : null);
+		((delegate*<void>)type.TypeInitializer.MethodHandle.GetFunctionPointer())();
+	}
 
 	protected void Run(params string[] lines)
 	{

@@ -8,7 +8,7 @@ public class player_setup : MonoBehaviour {
 	public PlayerHealth player_health;
 	public melee_hitboxes hitbox;
 	public GameObject gathercam;
-	public GameObject[] gunweapon = new GameObject[30];
+	public GameObject[] gunweapon = new GameObject[34];
 	public int GW_id_1;
 	public int GW_id_2;
 	public GunScript gun_script1;

@@ -5,8 +5,8 @@ using System.Collections;
 using UnityEngine;
 
 /// <summary>
-/// Fires while its Fire1 input is held: a ray up to range sends ApplyDamage {damage, false} to what
-/// it hits. Reloads from clips when the clip is empty or Reload is held. A melee weapon swings
+/// Fires while its Fire1 input is held: a ray along the weapon camera's forward, up to range,
+/// sends ApplyDamage {damage, false} to what it hits. Reloads from clips when the clip is empty or Reload is held. A melee weapon swings
 /// instead: hitBox is raised for one fireRate, and its HitBoxes deal the damage.
 /// </summary>
 public class GunScript : MonoBehaviour
@@ -38,7 +38,8 @@ public class GunScript : MonoBehaviour
 		if (ammoLeft <= 0) return;
 		ammoLeft--;
 		RaycastHit hit;
-		if (Physics.Raycast(transform.position, transform.forward, out hit, range))
+		Transform aim = transform.root.Find("Weapon Camera") ?? transform;
+		if (Physics.Raycast(aim.position, aim.forward, out hit, range))
 			hit.collider.SendMessage("ApplyDamage", new object[] { damage, false }, SendMessageOptions.DontRequireReceiver);
 	}
 

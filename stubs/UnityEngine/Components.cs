@@ -89,6 +89,7 @@ namespace UnityEngine
 			{
 				if (c.isTrigger || (layerMask & (1 << c.gameObject.layer)) == 0) continue;
 				Bounds b = c.bounds;
+				if (b.Contains(origin)) continue;
 				float t0 = 0f, t1 = best;
 				bool miss = false;
 				for (int i = 0; i < 3 && !miss; i++)
