@@ -439,6 +439,47 @@ public static partial class Scenes
 		Obj(Hud + "Panel_pause").SetActive(false);
 	}
 
+	/// <summary>A gather mission's pickups (one of each type) and its drop-off with four slots a type.</summary>
+	static void GatherLayout()
+	{
+		string[] types = { "GAS", "FOOD", "MEDS" };
+		for (int i = 0; i < types.Length; i++)
+		{
+			string pickup = "Gather/" + types[i];
+			GatherItem_script item = Add<GatherItem_script>(pickup);
+			Obj(pickup).transform.localPosition = new Vector3(10 * (i + 1), 0, 20);
+			Add<BoxCollider>(pickup).isTrigger = true;
+			Add<AudioSource>(pickup).clip = Clip("pickup");
+			item.gatherItem_object = Obj(pickup);
+			item.gatherItem_HUD = Obj(pickup + "/Gather_icon");
+			Add<Waypoint>(pickup + "/Gather_icon");
+			Add<GatherItem_HUD>(pickup + "/Gather_icon");
+			Add<GatherItem_HUD_scale>(pickup + "/Gather_icon");
+		}
+		GatherDump_script dump = Add<GatherDump_script>("Gather/DropOff");
+		Obj("Gather/DropOff").transform.localPosition = new Vector3(0, 0, -20);
+		Add<BoxCollider>("Gather/DropOff").isTrigger = true;
+		Add<AudioSource>("Gather/DropOff").clip = Clip("dropoff");
+		for (int slot = 0; slot < 4; slot++)
+		{
+			GameObject[] made = new GameObject[4];
+			string[] names = { "gas_empty_", "gas_full_", "food_empty_", "food_full_" };
+			for (int k = 0; k < 4; k++)
+			{
+				made[k] = Obj("Gather/DropOff/" + names[k] + slot, slot * 1.5f, 0, 0);
+				made[k].AddComponent<MeshRenderer>().enabled = false;
+				made[k].AddComponent<GatherDump_rotate>();
+			}
+			dump.gas_empty[slot] = made[0]; dump.gas_full[slot] = made[1]; dump.food_empty[slot] = made[2]; dump.food_full[slot] = made[3];
+		}
+		Add<Waypoint>("Gather/DropOff/DropOff_icon").DisplayStyle = Waypoint.Display.InvisibleFacing;
+		Add<GatherDump_HUD>("Gather/DropOff/DropOff_icon");
+		dump.HUD_scalenode = Obj("Gather/DropOff/HUD_scalenode");
+		Add<GatherItem_HUD_scale>("Gather/DropOff/HUD_scalenode");
+		dump.gatherItem_HUD = Obj("Gather/DropOff/DropOff_icon");
+		foreach (string item in new[] { "gas", "food", "meds" }) Add<MeshRenderer>("Player/Weapon Camera/cam_animnode/mainCam/Gather_Cam/" + item).enabled = false;
+	}
+
 	static AudioClip Clip(string name, float seconds = 1f) { return AudioClip.Create(name, (int)(44100 * seconds), 1, 44100, false, false); }
 
 	/// <summary>The layout the seven mission levels share: the player and its guns, the spawner, the clock, the input manager and the HUD.</summary>
@@ -512,7 +553,20 @@ public static partial class Scenes
 		Add<AudioSource>(Weapon + "Button_reload").clip = Clip("chaching");
 		Add<buy_ammo_ingame>(Weapon + "Button_reload");
 		Sprite<UISprite>(Weapon + "Button_next_gun/weapon_2nd", "ammo_icon");
+		Add<button_pause_resume>(Hud + "Panel_pause/Button_resume");
+		Add<button_pause_exit>(Hud + "Panel_pause/Button_exit").label_top = Label(Hud + "Panel_pause/Label_top", "Paused");
+		Add<button_share_pause>(Hud + "Panel_pause/Button_share");
 		Obj(Hud + "Panel_pause").SetActive(false);
+
+		// The revive panel, parked above the screen until the player dies.
+		foreach (string b in new[] { "Button_revive", "Button_revive_video" })
+		{
+			button_revive_yes yes = Add<button_revive_yes>(Hud + "Panel_revive/" + b);
+			yes.panel_revive = Obj(Hud + "Panel_revive", 0, 1400, 0);
+			yes.video_revive_button = b.EndsWith("video");
+		}
+		Add<button_revive_no>(Hud + "Panel_revive/Button_giveup").panel_revive = Obj(Hud + "Panel_revive");
+		GatherLayout();
 	}
 
 	/// <summary>prefix + each number from first to last: "gun1", "gun2", ...</summary>

@@ -25,7 +25,7 @@ namespace UnityEngine
 		internal static string s_pendingLevel;
 		static readonly List<GameObject> s_objects = new List<GameObject>();
 		static readonly List<Component> s_components = new List<Component>();
-		static readonly List<MonoBehaviour> s_pendingWake = new List<MonoBehaviour>();
+		static readonly List<Behaviour> s_pendingWake = new List<Behaviour>();
 		static readonly List<Coroutine> s_coroutines = new List<Coroutine>();
 		static readonly List<KeyValuePair<Object, float>> s_destroys = new List<KeyValuePair<Object, float>>();
 		static readonly HashSet<Tuple<Collider, Collider>> s_contacts = new HashSet<Tuple<Collider, Collider>>();
@@ -124,7 +124,7 @@ namespace UnityEngine
 			Walk(go, g =>
 			{
 				s_objects.Remove(g);
-				foreach (Component c in g.m_components) { s_components.Remove(c); if (c is MonoBehaviour) s_pendingWake.Remove((MonoBehaviour)c); }
+				foreach (Component c in g.m_components) { s_components.Remove(c); if (c is Behaviour) s_pendingWake.Remove((Behaviour)c); }
 			});
 			return go;
 		}
@@ -132,7 +132,7 @@ namespace UnityEngine
 		internal static void ComponentAdded(Component c)
 		{
 			s_components.Add(c);
-			MonoBehaviour mb = c as MonoBehaviour;
+			Behaviour mb = c as Behaviour;
 			if (mb == null) return;
 			if (s_batch > 0) s_pendingWake.Add(mb);
 			else if (c.gameObject.activeInHierarchy) Wake(mb);
@@ -141,14 +141,17 @@ namespace UnityEngine
 		static void EndBatch()
 		{
 			if (--s_batch > 0) return;
-			MonoBehaviour[] pending = s_pendingWake.ToArray();
+			Behaviour[] pending = s_pendingWake.ToArray();
 			s_pendingWake.Clear();
-			foreach (MonoBehaviour mb in pending) if (mb && !mb.m_awake && mb.gameObject.activeInHierarchy) Wake(mb);
+			foreach (Behaviour mb in pending) if (mb && !mb.m_awake && mb.gameObject.activeInHierarchy) Wake(mb);
 		}
 
-		static void Wake(MonoBehaviour mb)
+		/// <summary>Awake, then OnEnable; an AudioSource set to play on awake starts its clip.</summary>
+		static void Wake(Behaviour mb)
 		{
 			mb.m_awake = true;
+			AudioSource source = mb as AudioSource;
+			if (source != null && source.playOnAwake && source.clip != null && source.enabled) source.Play();
 			Call(mb, "Awake");
 			if (mb && mb.m_enabled && mb.gameObject.activeInHierarchy) Call(mb, "OnEnable");
 		}
@@ -160,7 +163,7 @@ namespace UnityEngine
 			List<GameObject> changed = new List<GameObject>();
 			Collect(go, changed, after);
 			foreach (GameObject g in changed)
-				foreach (MonoBehaviour mb in g.m_components.OfType<MonoBehaviour>().ToArray())
+				foreach (Behaviour mb in g.m_components.OfType<Behaviour>().ToArray())
 				{
 					if (!mb) continue;
 					if (after)
@@ -171,7 +174,7 @@ namespace UnityEngine
 					else
 					{
 						if (mb.m_awake && mb.m_enabled) Call(mb, "OnDisable");
-						StopCoroutines(mb);
+						if (mb is MonoBehaviour) StopCoroutines((MonoBehaviour)mb);
 					}
 				}
 		}
