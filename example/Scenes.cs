@@ -567,6 +567,83 @@ public static partial class Scenes
 		}
 		Add<button_revive_no>(Hud + "Panel_revive/Button_giveup").panel_revive = Obj(Hud + "Panel_revive");
 		GatherLayout();
+		Enemies();
+	}
+
+	/// <summary>
+	/// The enemies as the spawner leaves them in the level, with the wander points, defend target
+	/// areas and rescue soldiers they head for; Zombie_Count gets the mission's values the way the
+	/// spawner copies them from Stuff.
+	/// </summary>
+	static void Enemies()
+	{
+		Zombie_Count zc = Obj("_SuperSpawner").GetComponent<Zombie_Count>();
+		zc.mission_type = Stuff.mission_type;
+		zc.angry_ratio = Stuff.angry_ratio;
+		zc.speed_type = Stuff.speed_type;
+		zc.rescue_soldier_amount = Stuff.rescue_soldier_amount;
+		zc.boss_health = 800;
+		zc.random_position_totalsize = 35;
+		for (int i = 0; i < 35; i++) zc.random_position[i] = Obj("Wander/point_" + i, 40 * Mathf.Cos(i * 0.18f), 0, 40 * Mathf.Sin(i * 0.18f));
+		zc.selected_defend_target = "DefendTarget";
+		Obj("DefendTarget", 0, 0, -8).tag = "DefendTarget";
+		for (int i = 0; i < 8; i++) Obj("DefendTarget/target_area_" + i, 2 * Mathf.Cos(i * 0.785f), 0, 2 * Mathf.Sin(i * 0.785f));
+		zc.rescue_soldier_1 = Obj("Soldiers/soldier_1", -6, 0, -4).transform;
+		zc.rescue_soldier_2 = Obj("Soldiers/soldier_2", 0, 0, -6).transform;
+		zc.rescue_soldier_3 = Obj("Soldiers/soldier_3", 6, 0, -4).transform;
+		zc.count = 4;
+
+		RuntimeAnimatorController[] controllers = new RuntimeAnimatorController[11];
+		for (int i = 0; i < controllers.Length; i++) controllers[i] = new RuntimeAnimatorController { name = "controller_" + i };
+		GameObject headshot = Prefab("headshot_effect");
+		string[] zombies = { "zombie_01_walker", "zombie_05_runner", "zombie_23_boss" };
+		Vector3[] at = { new Vector3(0, 0, 12), new Vector3(-10, 0, 25), new Vector3(20, 0, 40) };
+		for (int z = 0; z < zombies.Length; z++)
+		{
+			string n = zombies[z];
+			Zombie_Brain brain = Add<Zombie_Brain>(n);
+			Obj(n).transform.position = at[z];
+			brain.is_boss = n.EndsWith("boss");
+			brain.walk_controller = controllers[0]; brain.creep_controller = controllers[1]; brain.skip_controller = controllers[2];
+			brain.jog_controller = controllers[3]; brain.puke_controller = controllers[4]; brain.boss_controller = controllers[5];
+			brain.firetoss_controller = controllers[6]; brain.walk_controller_rescue = controllers[7]; brain.creep_controller_rescue = controllers[8];
+			brain.skip_controller_rescue = controllers[9]; brain.jog_controller_rescue = controllers[10];
+			brain.headshot_effect = headshot;
+			brain.sound_default = Clip("moan", 2); brain.sound_die = Clip("die"); brain.sound_head_splat = Clip("splat"); brain.sound_hurt = Clip("hurt");
+			Add<NavMeshAgent>(n);
+			Add<Animator>(n).currentState = "Base Layer.walk";
+			Add<AudioSource>(n);
+			Add<ImpactReceiver_zombie>(n);
+			brain.head_bone = HitZone(n + "/head", new Vector3(0, 1.9f, 0), new Vector3(0.4f, 0.4f, 0.4f), true).transform;
+			HitZone(n + "/body", new Vector3(0, 1, 0), new Vector3(0.8f, 1.6f, 0.8f), false);
+		}
+		Zombie_Dog_Brain dog = Add<Zombie_Dog_Brain>("zombie_20_dog");
+		Obj("zombie_20_dog").transform.position = new Vector3(10, 0, 30);
+		Add<NavMeshAgent>("zombie_20_dog");
+		Animation legs = Add<Animation>("zombie_20_dog");
+		legs["run"].wrapMode = legs["bite"].wrapMode = WrapMode.Loop;
+		legs.Play("run");
+		dog.sound_bark_A = Clip("bark_a"); dog.sound_bark_B = Clip("bark_b"); dog.sound_snarl = Clip("snarl"); dog.sound_die = Clip("dog_die");
+		Add<AudioSource>("zombie_20_dog");
+		Add<ImpactReceiver_zombie>("zombie_20_dog");
+		HitZone("zombie_20_dog/body", new Vector3(0, 0.5f, 0), new Vector3(0.6f, 0.8f, 1.2f), false);
+
+		// A spent shell casing from the player's gun.
+		Add<Rigidbody>("Effects/shell").useGravity = false;
+		Add<Shell>("Effects/shell").xVelocity = 2;
+		Obj("Effects/shell").transform.position = new Vector3(0.3f, 0.8f, 0.5f);
+	}
+
+	/// <summary>A hit zone: tagged Enemy, with its damage receiver and box.</summary>
+	static GameObject HitZone(string path, Vector3 center, Vector3 size, bool head)
+	{
+		GameObject zone = Obj(path);
+		zone.tag = "Enemy";
+		zone.AddComponent<EnemyDamageReceiver>().is_head = head;
+		BoxCollider box = zone.AddComponent<BoxCollider>();
+		box.center = center;
+		box.size = size;
+		return zone;
 	}
 
 	/// <summary>prefix + each number from first to last: "gun1", "gun2", ...</summary>

@@ -96,6 +96,7 @@ public class Zombie_Dog_Brain : MonoBehaviour
 
     public void Start ()
     {
+        ZombieStats();
         // Gives 0 or 1 second, so dogs spawned together don't run in lockstep.
         random_run_animation_time = UnityEngine.Random.Range(0, 2);
         animation["run"].time = random_run_animation_time;
