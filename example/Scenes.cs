@@ -429,14 +429,123 @@ public static partial class Scenes
 
 	const string Hud = "NGUI_root/Camera/Anchor/";
 
-	/// <summary>The tutorial level: its pause menu, whose exit skips the tutorial.</summary>
+	/// <summary>
+	/// The tutorial level: the tutorial's director with its prompts, the player holding the
+	/// tutorial gun, the HUD with the tutorial's ammo scripts, the pause menu and four zombies.
+	/// </summary>
 	static void Tutorial()
 	{
-		Add<button_pause_tutorial>(Hud + "Panel/Button_pause").pause_panel = Obj(Hud + "Panel_pause");
+		// The player and its gun, as in the mission layout.
+		Obj("Player", -48.5f, 0, 82.5f).tag = "Player";
+		PlayerHealth health = Add<PlayerHealth>("Player");
+		Add<DemoFppCharaJS>("Player"); Add<CharacterMotor>("Player"); Add<CharacterController>("Player"); Add<ImpactReceiver>("Player");
+		Obj("Player/left_target", -1.5f, 0, 1);
+		Obj("Player/right_target", 1.5f, 0, 1);
+		PlayerWeapons weapons = Add<PlayerWeapons>("Player/Weapon Camera");
+		weapons.transform.localPosition = new Vector3(0, 0.8f, 0);
+		GameObject gun1 = Obj("Player/Weapon Camera/GunMotion/gun1");
+		GunScript gun = gun1.AddComponent<GunScript>();
+		gun.ammoPerClip = 7; gun.fireRate = 0.4f; gun.damage = 15; gun.reloadTime = 2;
+		gun1.AddComponent<weapon_ammo_NGUI_tutorial>();
+		weapons.weapons = new[] { gun1, gun1 };
+		Add<Animation>("Player/Weapon Camera/cam_animnode/mainCam");
+		Add<DeathEffects>("Player/Weapon Camera/cam_animnode/mainCam");
+		Add<Zombie_Count>("_SuperSpawner");
+		Add<AudioSource>("MusicPlayer").clip = Clip("tutorial_music", 120);
+		Add<music_player>("MusicPlayer").mission_complete = Clip("mission_complete", 5);
+		Add<DemoFppGameJS>("Control_Freak");
+		Add<InputManager>("Manager/InputManager");
+		foreach (string button in new[] { "Fire1", "Reload" })
+		{
+			Key key = Add<Key>("Manager/InputManager/" + button);
+			key.key = button;
+			key.input = Add<InputItem>("Manager/InputManager/" + button);
+		}
+
+		// The HUD with the tutorial's ammo scripts and the pause menu.
+		Label(Hud + "Panel/Subtitle");
+		const string Weapon = Hud + "Panel_weapon/";
+		UILabel ammo = Label(Weapon + "Button_reload/Label_ammo");
+		Label(Weapon + "Button_reload/Label_buyammo");
+		Obj(Weapon + "Button_reload/sprite_money");
+		Sprite<UISprite>(Weapon + "Button_reload/weapon_icon");
+		Add<AudioSource>(Weapon + "Button_reload").clip = Clip("chaching");
+		buy_ammo_ingame_Tutorial buy = Add<buy_ammo_ingame_Tutorial>(Weapon + "Button_reload");
+		buy.gun_script1 = gun;
+		radio_outofammo_Tutorial radio = Add<radio_outofammo_Tutorial>(Weapon + "Button_reload/Label_ammo");
+		Add<AudioSource>(Weapon + "Button_reload/Label_ammo").clip = Clip("click", 0.2f);
+		radio.buyammo_scale = Add<UIButtonScale>(Weapon + "Button_reload");
+		radio.buyammo_script = buy;
+		Sprite<UISprite>(Weapon + "Button_next_gun/weapon_2nd", "ammo_icon");
+		button_pause_tutorial pause = Add<button_pause_tutorial>(Hud + "Panel/Button_pause");
+		pause.pause_panel = Obj(Hud + "Panel_pause");
+		Add<button_pause_resume_tutorial>(Hud + "Panel_pause/Button_resume").pausebutton = pause;
 		button_pause_exit_tutorial exit = Add<button_pause_exit_tutorial>(Hud + "Panel_pause/Button_exit");
 		exit.label_top = Label(Hud + "Panel_pause/Label_top", "Paused");
 		exit.label_bot = Label(Hud + "Panel_pause/Label_bot");
 		Obj(Hud + "Panel_pause").SetActive(false);
+
+		// The director and the prompts it reveals one at a time.
+		Tutorial_Control_BZO director = Add<Tutorial_Control_BZO>("Tutorial");
+		foreach (System.Reflection.FieldInfo f in typeof(Tutorial_Control_BZO).GetFields())
+			if (f.FieldType == typeof(AudioClip)) f.SetValue(director, Clip(f.Name));
+		Add<AudioSource>("Tutorial");
+		director.player = health;
+		director.player_transform = Obj("Player");
+		director.player_weapons = weapons;
+		director.gun_script = gun;
+		director.gun = gun1;
+		director.fade_black = Sprite<UISprite>(Hud + "fade_black").gameObject;
+		director.medkit_button = Obj(Hud + "Panel/Button_medkit");
+		director.grenade_button = Obj(Hud + "Panel/Button_grenade");
+		director.grenade_equipscript = Add<button_equipment>(Hud + "Panel/Button_grenade");
+		director.grenade_equipscript.slot = 5;
+		director.grenade_equipscript.count_label = Label(Hud + "Panel/Button_grenade/Label");
+		director.nextgun = Obj(Weapon + "Button_next_gun");
+		director.buyammo_button = Obj(Weapon + "Button_reload");
+		director.zombie_killcount = Obj(Hud + "Panel/zombie_killcount");
+		director.label_zcounter = Label(Hud + "Panel/zombie_killcount/Label");
+		foreach (string prompt in new[] { "arrow_buyammo", "arrow_medkit", "arrow_grenade", "rightscreen", "arrow_rightscreen", "leftscreen", "arrow_leftscreen",
+			"button180_left", "button180_right", "button180_left_arrow", "button180_right_arrow", "down_icon_1", "down_icon_2", "down_icon_3" })
+			typeof(Tutorial_Control_BZO).GetField(prompt).SetValue(director, Obj(Hud + "Panel/" + prompt));
+		director.mid_waypoint = Add<Waypoint>("Waypoints/mid");
+		director.exit_waypoint = Add<Waypoint>("Waypoints/exit");
+
+		// Four zombies that stand still until the tutorial wakes them.
+		RuntimeAnimatorController walk = new RuntimeAnimatorController { name = "walk" };
+		GameObject headshot = Prefab("headshot_effect");
+		Vector3[] at = { new Vector3(-48.5f, 0, 95), new Vector3(-45, 0, 110), new Vector3(-52, 0, 112), new Vector3(-48, 0, 130) };
+		for (int z = 0; z < 4; z++)
+		{
+			string n = "zombie_" + (z + 1);
+			Zombie_Brain_Tutorial brain = Add<Zombie_Brain_Tutorial>(n);
+			Obj(n).transform.position = at[z];
+			brain.dont_move = true;
+			brain.hitpoints = z == 3 ? 400 : 100;
+			brain.attack_damage = 10;
+			brain.walk_controller = walk;
+			brain.headshot_effect = headshot;
+			brain.sound_getup = Clip("getup"); brain.sound_die = Clip("die"); brain.sound_head_splat = Clip("splat");
+			Add<NavMeshAgent>(n).speed = 0;
+			Add<Animator>(n).currentState = "Base Layer.walk";
+			Add<AudioSource>(n);
+			Add<ImpactReceiver_zombie>(n);
+			brain.head_bone = HitZone<EnemyDamageReceiver_Tutorial>(n + "/head", new Vector3(0, 1.9f, 0), new Vector3(0.4f, 0.4f, 0.4f), true).transform;
+			HitZone<EnemyDamageReceiver_Tutorial>(n + "/body", new Vector3(0, 1, 0), new Vector3(0.8f, 1.6f, 0.8f), false);
+			for (int hand = 0; hand < 2; hand++)
+			{
+				string h = n + (hand == 0 ? "/melee_left" : "/melee_right");
+				EnemyAttack_melee_Tutorial attack = Add<EnemyAttack_melee_Tutorial>(h);
+				attack.is_right_hand = hand == 1;
+				attack.playerhit_sound = Clip("playerhit");
+				Add<AudioSource>(h);
+				BoxCollider reach = Add<BoxCollider>(h);
+				reach.isTrigger = true;
+				reach.center = new Vector3(0, 1.2f, 0.6f);
+				reach.size = new Vector3(0.5f, 0.5f, 1.2f);
+				if (hand == 0) brain.melee_left = Obj(h); else brain.melee_right = Obj(h);
+			}
+		}
 	}
 
 	/// <summary>A gather mission's pickups (one of each type) and its drop-off with four slots a type.</summary>
@@ -614,8 +723,8 @@ public static partial class Scenes
 			Add<Animator>(n).currentState = "Base Layer.walk";
 			Add<AudioSource>(n);
 			Add<ImpactReceiver_zombie>(n);
-			brain.head_bone = HitZone(n + "/head", new Vector3(0, 1.9f, 0), new Vector3(0.4f, 0.4f, 0.4f), true).transform;
-			HitZone(n + "/body", new Vector3(0, 1, 0), new Vector3(0.8f, 1.6f, 0.8f), false);
+			brain.head_bone = HitZone<EnemyDamageReceiver>(n + "/head", new Vector3(0, 1.9f, 0), new Vector3(0.4f, 0.4f, 0.4f), true).transform;
+			HitZone<EnemyDamageReceiver>(n + "/body", new Vector3(0, 1, 0), new Vector3(0.8f, 1.6f, 0.8f), false);
 		}
 		Zombie_Dog_Brain dog = Add<Zombie_Dog_Brain>("zombie_20_dog");
 		Obj("zombie_20_dog").transform.position = new Vector3(10, 0, 30);
@@ -626,7 +735,7 @@ public static partial class Scenes
 		dog.sound_bark_A = Clip("bark_a"); dog.sound_bark_B = Clip("bark_b"); dog.sound_snarl = Clip("snarl"); dog.sound_die = Clip("dog_die");
 		Add<AudioSource>("zombie_20_dog");
 		Add<ImpactReceiver_zombie>("zombie_20_dog");
-		HitZone("zombie_20_dog/body", new Vector3(0, 0.5f, 0), new Vector3(0.6f, 0.8f, 1.2f), false);
+		HitZone<EnemyDamageReceiver>("zombie_20_dog/body", new Vector3(0, 0.5f, 0), new Vector3(0.6f, 0.8f, 1.2f), false);
 
 		// A spent shell casing from the player's gun.
 		Add<Rigidbody>("Effects/shell").useGravity = false;
@@ -635,11 +744,11 @@ public static partial class Scenes
 	}
 
 	/// <summary>A hit zone: tagged Enemy, with its damage receiver and box.</summary>
-	static GameObject HitZone(string path, Vector3 center, Vector3 size, bool head)
+	static GameObject HitZone<T>(string path, Vector3 center, Vector3 size, bool head) where T : Component
 	{
 		GameObject zone = Obj(path);
 		zone.tag = "Enemy";
-		zone.AddComponent<EnemyDamageReceiver>().is_head = head;
+		typeof(T).GetField("is_head").SetValue(zone.AddComponent<T>(), head);
 		BoxCollider box = zone.AddComponent<BoxCollider>();
 		box.center = center;
 		box.size = size;

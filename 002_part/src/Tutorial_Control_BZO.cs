@@ -629,6 +629,7 @@ public class Tutorial_Control_BZO : MonoBehaviour
 	
 	public virtual IEnumerator  Step_170()
 	{
+		zombiecount.Tutorial_trigger_4thzombie = (bool) (true);
 		yield return new WaitForSeconds((float) (1));
 		audio.clip = (AudioClip) (G_thiszombielookstough);
 		subtitle.text = (string) (Language.Get("TUTORIAL_LOOKSTOUGH"));
