@@ -436,47 +436,23 @@ public static partial class Scenes
 	static void Tutorial()
 	{
 		// The player and its gun, as in the mission layout.
-		Obj("Player", -48.5f, 0, 82.5f).tag = "Player";
-		PlayerHealth health = Add<PlayerHealth>("Player");
-		Add<DemoFppCharaJS>("Player"); Add<CharacterMotor>("Player"); Add<CharacterController>("Player"); Add<ImpactReceiver>("Player");
-		Obj("Player/left_target", -1.5f, 0, 1);
-		Obj("Player/right_target", 1.5f, 0, 1);
-		PlayerWeapons weapons = Add<PlayerWeapons>("Player/Weapon Camera");
-		weapons.transform.localPosition = new Vector3(0, 0.8f, 0);
+		Obj("Player", -48.5f, 0, 82.5f);
+		PlayerHealth health = PlayerAndManagers("tutorial_music");
 		GameObject gun1 = Obj("Player/Weapon Camera/GunMotion/gun1");
 		GunScript gun = gun1.AddComponent<GunScript>();
 		gun.ammoPerClip = 7; gun.fireRate = 0.4f; gun.damage = 15; gun.reloadTime = 2;
 		gun1.AddComponent<weapon_ammo_NGUI_tutorial>();
+		PlayerWeapons weapons = Obj("Player/Weapon Camera").GetComponent<PlayerWeapons>();
 		weapons.weapons = new[] { gun1, gun1 };
-		Add<Animation>("Player/Weapon Camera/cam_animnode/mainCam");
-		Add<DeathEffects>("Player/Weapon Camera/cam_animnode/mainCam");
-		Add<Zombie_Count>("_SuperSpawner");
-		Add<AudioSource>("MusicPlayer").clip = Clip("tutorial_music", 120);
-		Add<music_player>("MusicPlayer").mission_complete = Clip("mission_complete", 5);
-		Add<DemoFppGameJS>("Control_Freak");
-		Add<InputManager>("Manager/InputManager");
-		foreach (string button in new[] { "Fire1", "Reload" })
-		{
-			Key key = Add<Key>("Manager/InputManager/" + button);
-			key.key = button;
-			key.input = Add<InputItem>("Manager/InputManager/" + button);
-		}
 
 		// The HUD with the tutorial's ammo scripts and the pause menu.
-		Label(Hud + "Panel/Subtitle");
 		const string Weapon = Hud + "Panel_weapon/";
-		UILabel ammo = Label(Weapon + "Button_reload/Label_ammo");
-		Label(Weapon + "Button_reload/Label_buyammo");
-		Obj(Weapon + "Button_reload/sprite_money");
-		Sprite<UISprite>(Weapon + "Button_reload/weapon_icon");
-		Add<AudioSource>(Weapon + "Button_reload").clip = Clip("chaching");
 		buy_ammo_ingame_Tutorial buy = Add<buy_ammo_ingame_Tutorial>(Weapon + "Button_reload");
 		buy.gun_script1 = gun;
 		radio_outofammo_Tutorial radio = Add<radio_outofammo_Tutorial>(Weapon + "Button_reload/Label_ammo");
 		Add<AudioSource>(Weapon + "Button_reload/Label_ammo").clip = Clip("click", 0.2f);
 		radio.buyammo_scale = Add<UIButtonScale>(Weapon + "Button_reload");
 		radio.buyammo_script = buy;
-		Sprite<UISprite>(Weapon + "Button_next_gun/weapon_2nd", "ammo_icon");
 		button_pause_tutorial pause = Add<button_pause_tutorial>(Hud + "Panel/Button_pause");
 		pause.pause_panel = Obj(Hud + "Panel_pause");
 		Add<button_pause_resume_tutorial>(Hud + "Panel_pause/Button_resume").pausebutton = pause;
@@ -548,6 +524,42 @@ public static partial class Scenes
 		}
 	}
 
+	/// <summary>
+	/// What the mission levels and the tutorial share: the player (without guns), the spawner, the
+	/// music, the touch and input managers, and the HUD's subtitle and weapon buttons.
+	/// </summary>
+	static PlayerHealth PlayerAndManagers(string music)
+	{
+		Obj("Player").tag = "Player";
+		PlayerHealth health = Add<PlayerHealth>("Player");
+		Add<DemoFppCharaJS>("Player"); Add<CharacterMotor>("Player"); Add<CharacterController>("Player"); Add<ImpactReceiver>("Player");
+		Obj("Player/left_target", -1.5f, 0, 1);
+		Obj("Player/right_target", 1.5f, 0, 1);
+		Add<PlayerWeapons>("Player/Weapon Camera").transform.localPosition = new Vector3(0, 0.8f, 0);
+		Add<Animation>("Player/Weapon Camera/cam_animnode/mainCam");
+		Add<DeathEffects>("Player/Weapon Camera/cam_animnode/mainCam");
+		Add<Zombie_Count>("_SuperSpawner");
+		Add<AudioSource>("MusicPlayer").clip = Clip(music, 120);
+		Add<music_player>("MusicPlayer").mission_complete = Clip("mission_complete", 5);
+		Add<DemoFppGameJS>("Control_Freak");
+		Add<InputManager>("Manager/InputManager");
+		foreach (string button in new[] { "Fire1", "Reload" })
+		{
+			Key key = Add<Key>("Manager/InputManager/" + button);
+			key.key = button;
+			key.input = Add<InputItem>("Manager/InputManager/" + button);
+		}
+		const string Weapon = Hud + "Panel_weapon/";
+		Label(Hud + "Panel/Subtitle");
+		Label(Weapon + "Button_reload/Label_ammo");
+		Label(Weapon + "Button_reload/Label_buyammo");
+		Obj(Weapon + "Button_reload/sprite_money");
+		Sprite<UISprite>(Weapon + "Button_reload/weapon_icon");
+		Add<AudioSource>(Weapon + "Button_reload").clip = Clip("chaching");
+		Sprite<UISprite>(Weapon + "Button_next_gun/weapon_2nd", "ammo_icon");
+		return health;
+	}
+
 	/// <summary>A gather mission's pickups (one of each type) and its drop-off with four slots a type.</summary>
 	static void GatherLayout()
 	{
@@ -595,17 +607,8 @@ public static partial class Scenes
 	static void Mission()
 	{
 		Add<player_setup>("INIT").blanksound = Clip("blank");
-		GameObject player = Obj("Player");
-		player.tag = "Player";
-		Add<PlayerHealth>("Player");
+		PlayerAndManagers("mission_music");
 		melee_hitboxes melee = Add<melee_hitboxes>("Player");
-		Add<DemoFppCharaJS>("Player");
-		Add<CharacterMotor>("Player");
-		Add<CharacterController>("Player");
-		Add<ImpactReceiver>("Player");
-		Obj("Player/left_target", -1.5f, 0, 1);
-		Obj("Player/right_target", 1.5f, 0, 1);
-		Add<PlayerWeapons>("Player/Weapon Camera").transform.localPosition = new Vector3(0, 0.8f, 0);
 		HitBox[] hitboxes = new HitBox[7];
 		GameObject[] effects = { Prefab("blood_hit"), Prefab("blood_hit2"), Prefab("concrete_hit"), Prefab("metal_hit"), Prefab("wood_hit") };
 		foreach (string gun in Series("gun", 1, 25).Concat(Series("gun", 27, 33)))
@@ -628,26 +631,10 @@ public static partial class Scenes
 		}
 		melee.mel_A_HitBox = hitboxes[0]; melee.mel_B_HitBox = hitboxes[1]; melee.mel_C_HitBox = hitboxes[2]; melee.mel_D_HitBox = hitboxes[3];
 		melee.mel_E_HitBox = hitboxes[4]; melee.mel_F_HitBox = hitboxes[5]; melee.mel_G_HitBox = hitboxes[6];
-		const string Cam = "Player/Weapon Camera/cam_animnode/mainCam";
-		Add<Animation>(Cam);
-		Add<DeathEffects>(Cam);
-		foreach (string item in new[] { "gas", "food", "meds" }) Obj(Cam + "/Gather_Cam/" + item);
-
-		Add<Zombie_Count>("_SuperSpawner");
+		foreach (string item in new[] { "gas", "food", "meds" }) Obj("Player/Weapon Camera/cam_animnode/mainCam/Gather_Cam/" + item);
 		Add<timer>("Timer");
-		Add<AudioSource>("MusicPlayer").clip = Clip("mission_music", 120);
-		Add<music_player>("MusicPlayer").mission_complete = Clip("mission_complete", 5);
-		Add<DemoFppGameJS>("Control_Freak");
-		Add<InputManager>("Manager/InputManager");
-		foreach (string button in new[] { "Fire1", "Reload" })
-		{
-			Key key = Add<Key>("Manager/InputManager/" + button);
-			key.key = button;
-			key.input = Add<InputItem>("Manager/InputManager/" + button);
-		}
 
-		// The HUD: subtitle, pause button and panel, clock, and the weapon buttons.
-		Label(Hud + "Panel/Subtitle");
+		// The HUD: pause button and panel, clock, and the weapon buttons.
 		button_pause pause = Add<button_pause>(Hud + "Panel/Button_pause");
 		pause.pause_panel = Obj(Hud + "Panel_pause");
 		pause.slider = Add<UISlider>(Hud + "Panel_pause/Slider_look");
@@ -655,13 +642,7 @@ public static partial class Scenes
 		Label(Hud + "Panel/Label_timer");
 		Add<timer_reader>(Hud + "Panel/Label_timer");
 		const string Weapon = Hud + "Panel_weapon/";
-		Label(Weapon + "Button_reload/Label_ammo");
-		Label(Weapon + "Button_reload/Label_buyammo");
-		Obj(Weapon + "Button_reload/sprite_money");
-		Sprite<UISprite>(Weapon + "Button_reload/weapon_icon");
-		Add<AudioSource>(Weapon + "Button_reload").clip = Clip("chaching");
 		Add<buy_ammo_ingame>(Weapon + "Button_reload");
-		Sprite<UISprite>(Weapon + "Button_next_gun/weapon_2nd", "ammo_icon");
 		Add<button_pause_resume>(Hud + "Panel_pause/Button_resume");
 		Add<button_pause_exit>(Hud + "Panel_pause/Button_exit").label_top = Label(Hud + "Panel_pause/Label_top", "Paused");
 		Add<button_share_pause>(Hud + "Panel_pause/Button_share");

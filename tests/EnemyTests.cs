@@ -144,7 +144,7 @@ public class EnemyTests : Game
 		GameObject knife = Commands.Object("Player/Weapon Camera/GunMotion/gun27");
 		knife.SetActive(true);
 		knife.transform.Find("HitBox").GetComponent<HitBox>().damage = 50;
-		Run("press Fire1", "frames 2");
+		Run("frames 1", "press Fire1", "frames 2");
 		Assert.True(knife.GetComponent<GunScript>().hitBox);
 		Run("move " + Walker + " 0 0 0.8", "release Fire1");
 		Assert.True(Brain(Walker).die_from_melee);
