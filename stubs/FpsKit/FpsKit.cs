@@ -95,7 +95,6 @@ public class PlayerHealth : MonoBehaviour
 		if (health > 0f) return;
 		health = 0f;
 		dead = true;
-		BroadcastMessage("Freeze", SendMessageOptions.DontRequireReceiver);
 		BroadcastMessage("Die", SendMessageOptions.DontRequireReceiver);
 	}
 
@@ -105,7 +104,6 @@ public class PlayerHealth : MonoBehaviour
 		dead = false;
 	}
 
-	public void Freeze() { }
 	public void UnFreeze() { }
 }
 

@@ -25,13 +25,9 @@ namespace UnityEngine
 	{
 		public float radius = 0.5f, height = 2f;
 		public Vector3 center;
-		public Vector3 velocity;
-		public bool isGrounded = true;
 		public override Bounds bounds { get { return new Bounds(transform.position + center, new Vector3(radius * 2f, height, radius * 2f)); } }
-		public CollisionFlags Move(Vector3 motion) { transform.position += motion; velocity = Time.deltaTime > 0 ? motion / Time.deltaTime : Vector3.zero; return CollisionFlags.None; }
-		public bool SimpleMove(Vector3 speed) { Move(speed * Time.deltaTime); return true; }
+		public void Move(Vector3 motion) { transform.position += motion; }
 	}
-	public enum CollisionFlags { None = 0, Sides = 1, Above = 2, Below = 4 }
 
 	public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
 	public class Rigidbody : Component
@@ -48,7 +44,6 @@ namespace UnityEngine
 			velocity += dv;
 			transform.position += dv * dt;
 		}
-		public void AddForce(float x, float y, float z) { AddForce(new Vector3(x, y, z)); }
 		public void AddRelativeForce(Vector3 force, ForceMode mode = ForceMode.Force) { AddForce(transform.TransformDirection(force), mode); }
 		/// <summary>Turns the transform by the spin the torque gives over one frame.</summary>
 		public void AddRelativeTorque(Vector3 torque, ForceMode mode = ForceMode.Force)
@@ -63,11 +58,7 @@ namespace UnityEngine
 
 	public struct RaycastHit
 	{
-		public Vector3 point, normal;
-		public float distance;
 		public Collider collider;
-		public Transform transform { get { return collider != null ? collider.transform : null; } }
-		public Rigidbody rigidbody { get { return collider != null ? collider.rigidbody : null; } }
 	}
 
 	public static class Physics
@@ -78,7 +69,6 @@ namespace UnityEngine
 			int key = Math.Min(layer1, layer2) * 64 + Math.Max(layer1, layer2);
 			if (ignore) s_ignored.Add(key); else s_ignored.Remove(key);
 		}
-		public static bool Raycast(Vector3 origin, Vector3 direction, float distance = Mathf.Infinity) { RaycastHit h; return Raycast(origin, direction, out h, distance); }
 		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float distance = Mathf.Infinity, int layerMask = -1)
 		{
 			hitInfo = new RaycastHit();
@@ -103,7 +93,7 @@ namespace UnityEngine
 				}
 				if (miss || t0 > best) continue;
 				best = t0; hit = true;
-				hitInfo = new RaycastHit { point = origin + d * t0, distance = t0, collider = c, normal = -d };
+				hitInfo = new RaycastHit { collider = c };
 			}
 			return hit;
 		}
@@ -114,21 +104,16 @@ namespace UnityEngine
 	/// <summary>Walks its transform straight towards destination at speed (no mesh).</summary>
 	public class NavMeshAgent : Behaviour
 	{
-		public float speed = 3.5f, stoppingDistance, angularSpeed = 120f, acceleration = 8f, radius = 0.5f, height = 2f;
+		public float speed = 3.5f, stoppingDistance, angularSpeed = 120f;
 		public bool updateRotation = true;
 		public ObstacleAvoidanceType obstacleAvoidanceType = ObstacleAvoidanceType.HighQualityObstacleAvoidance;
 		Vector3 m_destination;
 		bool m_hasPath, m_stopped;
 		public Vector3 velocity;
 		public Vector3 destination { get { return m_destination; } set { SetDestination(value); } }
-		public bool hasPath { get { return m_hasPath; } }
-		public float remainingDistance { get { return m_hasPath ? Vector3.Distance(transform.position, m_destination) : 0f; } }
 		public bool SetDestination(Vector3 target) { m_destination = target; m_hasPath = true; return true; }
 		public void Stop() { m_stopped = true; velocity = Vector3.zero; }
-		public void Stop(bool stopUpdates) { Stop(); }
 		public void Resume() { m_stopped = false; }
-		public void ResetPath() { m_hasPath = false; velocity = Vector3.zero; }
-		public bool Warp(Vector3 newPosition) { transform.position = newPosition; return true; }
 		internal void Step()
 		{
 			velocity = Vector3.zero;
@@ -151,9 +136,6 @@ namespace UnityEngine
 	{
 		internal string m_name;
 		public int nameHash { get { return Animator.StringToHash(m_name); } }
-		public float normalizedTime;
-		public float length;
-		public bool IsName(string name) { return name == m_name || "Base Layer." + name == m_name; }
 	}
 
 	/// <summary>Keeps its parameters and a current state that only Play (or the host) changes.</summary>
@@ -161,10 +143,8 @@ namespace UnityEngine
 	{
 		public RuntimeAnimatorController runtimeAnimatorController;
 		public float speed = 1f;
-		public bool applyRootMotion;
 		/// <summary>Full name of the current state ("Base Layer.Idle"); the controller asset is art.</summary>
 		public string currentState = "Base Layer.Idle";
-		float m_stateStart;
 		readonly Dictionary<int, object> m_params = new Dictionary<int, object>();
 
 		public static int StringToHash(string name)
@@ -178,32 +158,22 @@ namespace UnityEngine
 			return (int)~crc;
 		}
 		public void SetBool(string name, bool value) { m_params[StringToHash(name)] = value; }
-		public void SetBool(int id, bool value) { m_params[id] = value; }
-		public bool GetBool(string name) { object v; return m_params.TryGetValue(StringToHash(name), out v) && (bool)v; }
 		public void SetFloat(string name, float value) { m_params[StringToHash(name)] = value; }
-		public void SetFloat(string name, float value, float dampTime, float deltaTime) { SetFloat(name, value); }
-		public void SetFloat(int id, float value) { m_params[id] = value; }
-		public float GetFloat(string name) { object v; return m_params.TryGetValue(StringToHash(name), out v) ? (float)v : 0f; }
 		public void SetInteger(string name, int value) { m_params[StringToHash(name)] = value; }
-		public void SetInteger(int id, int value) { m_params[id] = value; }
-		public int GetInteger(string name) { object v; return m_params.TryGetValue(StringToHash(name), out v) ? (int)v : 0; }
-		public void SetTrigger(string name) { m_params[StringToHash(name)] = true; }
-		public void Play(string stateName, int layer = -1, float normalizedTime = 0f) { currentState = stateName.Contains(".") ? stateName : "Base Layer." + stateName; m_stateStart = Time.time; }
-		public void CrossFade(string stateName, float transitionDuration, int layer = -1) { Play(stateName, layer); }
+		public void Play(string stateName, int layer = -1, float normalizedTime = 0f) { currentState = stateName.Contains(".") ? stateName : "Base Layer." + stateName; }
 		public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)
 		{
-			return new AnimatorStateInfo { m_name = currentState, length = 1f, normalizedTime = (Time.time - m_stateStart) * speed };
+			return new AnimatorStateInfo { m_name = currentState };
 		}
 	}
 
 	public enum WrapMode { Once = 1, Loop = 2, PingPong = 4, Default = 0, ClampForever = 8 }
 	public enum PlayMode { StopSameLayer = 0, StopAll = 4 }
-	public enum QueueMode { CompleteOthers = 0, PlayNow = 2 }
 
 	public class AnimationState
 	{
 		public string name;
-		public float speed = 1f, length = 1f, weight = 1f;
+		public float speed = 1f, length = 1f;
 		public int layer;
 		public bool enabled;
 		public WrapMode wrapMode = WrapMode.Default;
@@ -213,7 +183,6 @@ namespace UnityEngine
 			get { return enabled ? m_startOffset + (Time.time - m_startTime) * speed : m_startOffset; }
 			set { m_startOffset = value; m_startTime = Time.time; }
 		}
-		public float normalizedTime { get { return length > 0f ? time / length : 0f; } set { time = value * length; } }
 		internal bool Playing { get { return enabled && (wrapMode == WrapMode.Loop || wrapMode == WrapMode.PingPong || wrapMode == WrapMode.ClampForever || time < length); } }
 	}
 
@@ -245,9 +214,6 @@ namespace UnityEngine
 			return true;
 		}
 		public void CrossFade(string animation, float fadeLength = 0.3f, PlayMode mode = PlayMode.StopSameLayer) { Play(animation, mode); }
-		public void Blend(string animation, float targetWeight = 1f, float fadeLength = 0.3f) { AnimationState s = this[animation]; if (!s.enabled) { s.enabled = true; s.time = 0f; } s.weight = targetWeight; }
-		public void Stop() { foreach (AnimationState s in m_states.Values) s.enabled = false; }
-		public void Stop(string name) { this[name].enabled = false; }
 	}
 
 	/// <summary>A blank sound: silence of a given length (1 s by default).</summary>
@@ -266,44 +232,32 @@ namespace UnityEngine
 	public class AudioSource : Behaviour
 	{
 		public AudioClip clip;
-		public float volume = 1f, pitch = 1f, minDistance = 1f, maxDistance = 500f;
-		public bool loop, mute, playOnAwake = true;
+		public float volume = 1f, pitch = 1f, maxDistance = 500f;
+		public bool loop, playOnAwake = true;
 		public AudioRolloffMode rolloffMode;
 		float m_until = -1f;
 		public bool isPlaying { get { return m_until >= 0f && (loop || Time.realtimeSinceStartup < m_until); } }
 		public void Play() { if (clip != null) m_until = Time.realtimeSinceStartup + clip.length; }
-		public void Play(ulong delay) { Play(); }
-		public void PlayOneShot(AudioClip clip, float volumeScale = 1f) { }
 		public void Stop() { m_until = -1f; }
-		public void Pause() { m_until = -1f; }
 	}
 
-	public class Texture : Object { }
-	public class Texture2D : Texture { }
 	public class Sprite : Object { }
 
 	public class Material : Object
 	{
 		public Color color = Color.white;
-		public Texture mainTexture;
 	}
 
 	public class Renderer : Component
 	{
 		public bool enabled = true;
 		public Material material = new Material();
-		public Material sharedMaterial;
 	}
 	public class MeshRenderer : Renderer { }
-	public class SkinnedMeshRenderer : Renderer { }
 
 	public class ParticleEmitter : Component
 	{
 		public bool enabled = true, emit = true;
-		public float minSize, maxSize, minEnergy, maxEnergy, minEmission, maxEmission;
-		public void Emit() { }
-		public void Emit(int count) { }
-		public void ClearParticles() { }
 	}
 
 	public class GUIText : Behaviour

@@ -35,8 +35,6 @@ namespace UnityEngine
 
 		class InvokeEntry { public MonoBehaviour owner; public string method; public float at, rate; }
 
-		internal static IEnumerable<GameObject> Objects { get { return s_objects.ToArray(); } }
-
 		/// <summary>Forgets every object, time, input, pref and error: a fresh engine.</summary>
 		public static void Reset()
 		{
@@ -105,7 +103,7 @@ namespace UnityEngine
 			{
 				string level = s_pendingLevel;
 				s_pendingLevel = null;
-				foreach (GameObject g in s_objects.ToArray()) if (g && g.transform.parent == null && !g.m_keep) DestroyNow(g);
+				foreach (GameObject g in s_objects.ToArray()) if (g && g.transform.parent == null) DestroyNow(g);
 				Application.s_loadedLevelName = level;
 				s_batch++;
 				try { if (SceneLoader != null) SceneLoader(level); }
@@ -161,7 +159,7 @@ namespace UnityEngine
 			bool after = go.activeInHierarchy;
 			if (before == after) return;
 			List<GameObject> changed = new List<GameObject>();
-			Collect(go, changed, after);
+			Collect(go, changed);
 			foreach (GameObject g in changed)
 				foreach (Behaviour mb in g.m_components.OfType<Behaviour>().ToArray())
 				{
@@ -178,11 +176,11 @@ namespace UnityEngine
 					}
 				}
 		}
-		static void Collect(GameObject go, List<GameObject> into, bool activating)
+		static void Collect(GameObject go, List<GameObject> into)
 		{
 			into.Add(go);
 			foreach (Transform c in go.transform.m_children.ToArray())
-				if (c.gameObject.m_activeSelf) Collect(c.gameObject, into, activating);
+				if (c.gameObject.m_activeSelf) Collect(c.gameObject, into);
 		}
 
 		internal static void Walk(GameObject go, Action<GameObject> visit)
@@ -209,16 +207,6 @@ namespace UnityEngine
 					if (t == null || t.gameObject.name != parts[i]) break;
 				}
 				if (i < 0 && (!rooted || t.parent == null)) return g;
-			}
-			return null;
-		}
-
-		internal static Type FindType(string name)
-		{
-			foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
-			{
-				Type t = a.GetTypes().FirstOrDefault(x => x.Name == name && typeof(Component).IsAssignableFrom(x));
-				if (t != null) return t;
 			}
 			return null;
 		}
@@ -397,10 +385,10 @@ namespace UnityEngine
 			if (!found && options == SendMessageOptions.RequireReceiver) Debug.LogError("SendMessage " + name + " has no receiver!");
 		}
 
-		internal static void Broadcast(GameObject go, string name, object value, bool hasValue, SendMessageOptions options)
+		internal static void Broadcast(GameObject go, string name, SendMessageOptions options)
 		{
 			bool found = false;
-			Walk(go, g => { if (g.activeInHierarchy) found |= Deliver(g, name, value, hasValue); });
+			Walk(go, g => { if (g.activeInHierarchy) found |= Deliver(g, name, null, false); });
 			if (!found && options == SendMessageOptions.RequireReceiver) Debug.LogError("BroadcastMessage " + name + " has no receiver!");
 		}
 
@@ -434,7 +422,5 @@ namespace UnityEngine
 		internal static void StopCoroutines(MonoBehaviour owner) { foreach (Coroutine c in s_coroutines) if (c.m_owner == (object)owner) c.m_done = true; }
 
 		internal static void AddInvoke(MonoBehaviour owner, string method, float time, float rate) { s_invokes.Add(new InvokeEntry { owner = owner, method = method, at = Time.s_time + time, rate = rate }); }
-		internal static void CancelInvoke(MonoBehaviour owner, string method) { s_invokes.RemoveAll(e => e.owner == (object)owner && (method == null || e.method == method)); }
-		internal static bool IsInvoking(MonoBehaviour owner, string method) { return s_invokes.Any(e => e.owner == (object)owner && e.method == method); }
 	}
 }

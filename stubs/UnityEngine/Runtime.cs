@@ -15,7 +15,6 @@ namespace UnityEngine
 		public static float time { get { return s_time; } }
 		public static float deltaTime { get { return s_deltaTime; } }
 		public static float realtimeSinceStartup { get { return s_realtime; } }
-		public static int frameCount { get { return s_frameCount; } }
 	}
 
 	public enum RuntimePlatform { OSXEditor, OSXPlayer, WindowsPlayer, WindowsEditor, IPhonePlayer, Android }
@@ -64,8 +63,6 @@ namespace UnityEngine
 		public static float GetFloat(string key, float defaultValue = 0f) { object v; return s_prefs.TryGetValue(key, out v) && v is float ? (float)v : defaultValue; }
 		public static string GetString(string key, string defaultValue = "") { object v; return s_prefs.TryGetValue(key, out v) && v is string ? (string)v : defaultValue; }
 		public static bool HasKey(string key) { return s_prefs.ContainsKey(key); }
-		public static void DeleteKey(string key) { s_prefs.Remove(key); Write(); }
-		public static void DeleteAll() { s_prefs.Clear(); Write(); }
 		public static void Save() { Write(); }
 	}
 
@@ -83,15 +80,12 @@ namespace UnityEngine
 		public static bool GetButton(string buttonName) { return s_now.Contains(buttonName); }
 		public static bool GetButtonDown(string buttonName) { return s_now.Contains(buttonName) && !s_last.Contains(buttonName); }
 		public static bool GetButtonUp(string buttonName) { return !s_now.Contains(buttonName) && s_last.Contains(buttonName); }
-		public static bool GetKey(string name) { return GetButton(name); }
 		public static bool GetKeyDown(string name) { return GetButtonDown(name); }
-		public static bool GetKeyUp(string name) { return GetButtonUp(name); }
 	}
 
 	public static class Debug
 	{
 		public static void Log(object message) { Console.WriteLine("log: " + message); }
-		public static void LogWarning(object message) { Console.WriteLine("log: " + message); }
 		public static void LogError(object message) { Host.s_errors.Add("" + message); Console.WriteLine("error: " + message); }
 		public static void LogException(Exception exception) { LogError(exception.GetType().Name + ": " + exception.Message + " " + exception.StackTrace?.Split('\n').FirstOrDefault()?.Trim()); }
 	}

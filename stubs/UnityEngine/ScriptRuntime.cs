@@ -7,8 +7,6 @@ namespace UnityScript.Lang
 	{
 		/// <summary>UnityScript's parseInt: the whole number the string spells.</summary>
 		public static int parseInt(string value) { return int.Parse(value, CultureInfo.InvariantCulture); }
-		public static int parseInt(float value) { return (int)value; }
-		public static int parseInt(int value) { return value; }
 	}
 }
 
@@ -19,7 +17,6 @@ namespace Boo.Lang.Runtime
 		/// <summary>UnityScript's "+" with a string operand: concatenation.</summary>
 		public static string op_Addition(string lhs, string rhs) { return lhs + rhs; }
 		public static string op_Addition(string lhs, object rhs) { return lhs + rhs; }
-		public static string op_Addition(object lhs, string rhs) { return lhs + rhs; }
 	}
 }
 
