@@ -153,7 +153,7 @@ public static partial class Scenes
 		}
 
 		// Combo packs, bank, IAP, free gold (Facebook), offer wall, replays, rating.
-		foreach (string pack in Series("Buy_pack_", 'a', 'j'))
+		foreach (string pack in "abcdefghij".Select(letter => "Buy_pack_" + letter))
 		{
 			Sprite<UISlicedSprite>(Window + "Panel_combopack/" + pack + "/Background");
 			Label(Window + "Panel_combopack/" + pack + "/Label");
@@ -739,6 +739,6 @@ public static partial class Scenes
 	/// <summary>prefix + each number from first to last: "gun1", "gun2", ...</summary>
 	static IEnumerable<string> Series(string prefix, int first, int last)
 	{
-		for (int i = first; i <= last; i++) yield return prefix + (prefix.EndsWith("_") ? ((char)i).ToString() : i.ToString());
+		for (int i = first; i <= last; i++) yield return prefix + i;
 	}
 }

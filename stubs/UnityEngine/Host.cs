@@ -211,14 +211,14 @@ namespace UnityEngine
 			return null;
 		}
 
-		internal static IEnumerable<Collider> Colliders()
+		internal static Collider[] Colliders()
 		{
 			return s_components.OfType<Collider>().Where(c => c && c.enabled && c.gameObject.activeInHierarchy).ToArray();
 		}
 
 		static void Triggers()
 		{
-			Collider[] all = Colliders().ToArray();
+			Collider[] all = Colliders();
 			for (int i = 0; i < all.Length; i++)
 				for (int j = i + 1; j < all.Length; j++)
 				{
