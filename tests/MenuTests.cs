@@ -65,7 +65,7 @@ public class MenuTests : Game
 	[Fact]
 	public void BuyAmmoChargesTheCostAndIsRefusedWithoutMoney()
 	{
-		Run("set " + Guns + "UIPanel_store_window/UIPanel_smallguns Transform.localPosition (0,147.5,0)", "frames 1", "click " + Guns + "Panel_buttons/Button_buyammo");
+		Run("set " + Guns + "UIPanel_store_window/UIPanel_smallguns Transform.localPosition (0,147.5,0)", "frames 1", "click " + Window + "Panel_map/location_05_blocker", "click " + Window + "Panel_buy_confirmation_gold/Button_okay", "frames 1", "click " + Guns + "Panel_buttons/Button_buyammo");
 		Assert.Equal(0, Stuff.mg_player_array[10]);
 		Run("click " + Window + "Panel_debug/Button_addmoney", "click " + Guns + "Panel_buttons/Button_buyammo", "frames 1");
 		Assert.Contains("text=\"" + (7000 - itemDB.ammo_cost[2]) + "\"", Commands.Show(Window + "Panel_topbar/Label_money"));

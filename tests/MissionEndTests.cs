@@ -28,7 +28,9 @@ public class MissionEndTests : Game
 		Assert.Equal("False", Show("MusicPlayer", "AudioSource.isPlaying"));
 		int saved = Stuff.time;
 		Assert.Equal(missionTime - 1, saved);
-		Run("frames 100", "set " + Pause + "Slider_look UISlider.sliderValue 0.8", "click " + Pause + "Button_resume");
+		Run("frames 100");
+		Assert.Equal(saved, Commands.Object("Timer").GetComponent<timer>().time_remaining);
+		Run("set " + Pause + "Slider_look UISlider.sliderValue 0.8", "click " + Pause + "Button_resume");
 		Assert.Equal(1f, Time.timeScale);
 		Assert.Equal(saved, Commands.Object("Timer").GetComponent<timer>().time_remaining);
 		Assert.Equal(0.8f, PlayerPrefs.GetFloat("look_pref"));
@@ -71,6 +73,7 @@ public class MissionEndTests : Game
 		GameObject.Find("Player").SendMessage("ApplyDamagetoPlayer", new object[] { 500f, false });
 		Run("frames 1", "click " + Revive + "Button_revive_video");
 		Assert.Contains("log: UnityAds: video shown and completed", output.ToString());
+		Assert.False(Stuff.video_ad_started);
 		Run("frames 30");
 		Assert.False(Commands.Object("Player").GetComponent<PlayerHealth>().dead);
 		Assert.False(Stuff.revive_player);

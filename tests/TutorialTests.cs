@@ -31,6 +31,7 @@ public class TutorialTests : Game
 	{
 		Run("frames 200");
 		Assert.Equal("Use the medkit to heal.", Label(Panel + "Subtitle"));
+		Assert.Equal("4.5", Show("Player", "DemoFppCharaJS.walkSpeed"));
 		Assert.Equal(25f, Commands.Object("Player").GetComponent<PlayerHealth>().health);
 		Run("set Player PlayerHealth.health 100", "frames 250");
 		Assert.Equal("Drag on the right to look around.", Label(Panel + "Subtitle"));
@@ -53,7 +54,7 @@ public class TutorialTests : Game
 		Assert.Equal(Panel + "Button_grenade: active", Commands.Show(Panel + "Button_grenade"));
 		Assert.True(Count().Tutorial_trigger_4thzombie);
 		Run("set _SuperSpawner Zombie_Count.times_grenadebutton_clicked 1", "frames 170");
-		Assert.Equal("Try another weapon.", Label(Panel + "Subtitle"));
+		Assert.Equal("Try another grenade.", Label(Panel + "Subtitle"));
 		Assert.Equal(1, Stuff.equip[5]);
 		GameObject.Find("zombie_4/body").SendMessage("ExplosionSource", new object[] { 500f, GameObject.Find("Player").transform });
 		Run("frames 250");
@@ -73,9 +74,11 @@ public class TutorialTests : Game
 		Assert.Equal(start, Commands.Object("zombie_1").transform.position);
 		Run("set _SuperSpawner Zombie_Count.Tutorial_trigger_1stzombie true", "frames 60");
 		Assert.NotEqual(start, Commands.Object("zombie_1").transform.position);
-		Run("move zombie_1 -48.5 0 83.4", "set zombie_1 Animator.currentState \"Base Layer.Attack_A_0\"", "frames 3");
-		Assert.Equal(20f, Commands.Object("Player").GetComponent<PlayerHealth>().health);
+		Run("set Player PlayerHealth.health 100", "move zombie_1 -48.5 0 83.4", "set zombie_1 Animator.currentState \"Base Layer.Attack_A_0\"", "frames 3");
+		Assert.Equal(90f, Commands.Object("Player").GetComponent<PlayerHealth>().health);
 		Assert.True(GameObject.Find("Player").transform.position.z < 82.5f);
+		Run("set zombie_1 Animator.currentState \"Base Layer.walk\"", "frames 1", "move Player -48.5 0 82.5", "set zombie_1 Animator.currentState \"Base Layer.Attack_A_0\"", "frames 3");
+		Assert.Equal(80f, Commands.Object("Player").GetComponent<PlayerHealth>().health);
 		Run("set zombie_1 Animator.currentState \"Base Layer.walk\"");
 		GameObject.Find("zombie_1/head").SendMessage("ApplyDamage", new object[] { 30f, false });
 		Assert.Equal(40f, Zombie(1).hitpoints);

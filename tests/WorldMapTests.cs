@@ -45,6 +45,7 @@ public class WorldMapTests : Game
 		string shown = Label(Window + "Panel_mission/Label_tip");
 		string[] pool = tips.tier_selection == 0 ? tips.general_tips : tips.tier_selection == 1 ? tips.reminders : tips.rescue_tips;
 		Assert.Contains(shown, pool);
+		Assert.All(tips.reminders, Assert.NotNull);
 		NoErrors();
 	}
 

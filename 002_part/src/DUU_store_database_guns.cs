@@ -2,9 +2,9 @@ using UnityEngine;
 
 /// <summary>
 /// The guns store's price holder on "Centered Item Highlight/slider_ray_shoot": each frame it
-/// shoots a ray through the highlight, and when the list entry it hits changes, that entry (its
-/// store_item_name, such as "gun3" or "arm1") becomes the selected item; bin and aws hold that
-/// item's encoded price pair from itemDB.
+/// shoots a ray through the highlight, and when the list entry it hits changes, or another screen
+/// has chosen another item, that entry (its store_item_name, such as "gun3" or "arm1") becomes the
+/// selected item; bin and aws hold that item's encoded price pair from itemDB.
 /// </summary>
 [System.Serializable]
 public class DUU_store_database_guns : MonoBehaviour
@@ -19,7 +19,7 @@ public class DUU_store_database_guns : MonoBehaviour
 		RaycastHit hit;
 		if (!Physics.Raycast(transform.position, transform.forward, out hit, ray_length)) return;
 		store_item_name entry = hit.collider.GetComponent(typeof(store_item_name)) as store_item_name;
-		if (entry == null || entry == centred) return;
+		if (entry == null || entry == centred && entry.item_name == Stuff.selected_item) return;
 		centred = entry;
 		int item_ID = ItemID(entry.item_name);
 		bin = itemDB.bin[item_ID];

@@ -118,7 +118,7 @@ public class Stuff
 	public static bool only_used_oneweapon;
 	public static int weaponID_used_single;
 	public static int weaponID_used_double;
-	public static float adjusted_player_speed;
+	public static float adjusted_player_speed = 4.5f;
 	public static bool share_screenshot_pause;
 	public static string gather_type = "";
 	public static bool gather_is_carrying_pickup;

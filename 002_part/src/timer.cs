@@ -1,8 +1,9 @@
 using UnityEngine;
 
 /// <summary>
-/// The mission clock: counts down from Stuff.time, in whole seconds, from startTime. Resuming a
-/// pause resets startTime after the pause saved the remaining time in Stuff.time.
+/// The mission clock: counts down from Stuff.time, in whole seconds, from startTime. It holds while
+/// Stuff.paused; resuming a pause resets startTime after the pause saved the remaining time in
+/// Stuff.time.
 /// </summary>
 [System.Serializable]
 public class timer : MonoBehaviour
@@ -18,6 +19,7 @@ public class timer : MonoBehaviour
 
 	public virtual void Update()
 	{
+		if (Stuff.paused) return;
 		time_remaining = Stuff.time - (int)(Time.time - startTime);
 	}
 }

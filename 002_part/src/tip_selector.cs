@@ -3,7 +3,7 @@ using UnityEngine;
 [System.Serializable]
 public class tip_selector : MonoBehaviour {
 	public string[] general_tips = new string[8];
-	public string[] reminders = new string[6];
+	public string[] reminders = new string[5];
 	
 	public string[] attack_tips = new string[2];
 	public string[] survive_tips = new string[1];

@@ -7,9 +7,9 @@ public static class UnityAds_Control
 	public static void ShowVideo()
 	{
 		Debug.Log("UnityAds: video shown and completed");
+		if (Stuff.video_revive) { Stuff.revive_player = true; return; }
 		Stuff.video_ad_started = true;
 		Stuff.vungle_step = 2;
-		if (Stuff.video_revive) Stuff.revive_player = true;
 	}
 }
 

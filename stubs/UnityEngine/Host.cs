@@ -237,7 +237,7 @@ namespace UnityEngine
 						Send(b.gameObject, "OnTriggerExit", a, true, SendMessageOptions.DontRequireReceiver);
 					}
 				}
-			s_contacts.RemoveWhere(k => !k.Item1 || !k.Item2 || !k.Item1.gameObject.activeInHierarchy || !k.Item2.gameObject.activeInHierarchy);
+			s_contacts.RemoveWhere(k => !k.Item1 || !k.Item2 || !k.Item1.enabled || !k.Item2.enabled || !k.Item1.gameObject.activeInHierarchy || !k.Item2.gameObject.activeInHierarchy);
 		}
 
 		// ---- Instantiate and Destroy ----
