@@ -152,7 +152,11 @@ public static partial class Scenes
 			b.button_okay = Obj(c + "Button_okay"); b.button_addmoney = Obj(c + "Button_add_money");
 		}
 
-		// Combo packs, bank, IAP, free gold (Facebook), offer wall, replays, rating.
+		// Combo packs, bank, IAP, free gold (Facebook), offer wall, replays, rating; each panel is
+		// parked where its close button leaves it before its children are built.
+		Obj(Window + "Panel_combopack", -2000, -1200, -20);
+		Obj(Window + "Panel_free_gold", 1700, 1700, -20);
+		Obj(Window + "Panel_replays", 3300, -1700, -20);
 		foreach (string pack in "abcdefghij".Select(letter => "Buy_pack_" + letter))
 		{
 			Sprite<UISlicedSprite>(Window + "Panel_combopack/" + pack + "/Background");
@@ -171,9 +175,9 @@ public static partial class Scenes
 		{
 			show_bank_open open = Add<show_bank_open>(Window + b);
 			open.bank_panel = Obj(Window + "Panel_bank", 1700, 900, -20).transform;
-			open.freegold_panel = Obj(Window + "Panel_free_gold", 1700, 1700, -20).transform;
+			open.freegold_panel = Obj(Window + "Panel_free_gold").transform;
 			open.IAP_panel = Obj(Window + "Panel_IAP", 1700, -1800, -20).transform;
-			open.combopack_panel = Obj(Window + "Panel_combopack", -2000, -1200, -20).transform;
+			open.combopack_panel = Obj(Window + "Panel_combopack").transform;
 			open.panel_confirmation_money = confirm[0];
 			open.panel_confirmation_gold = confirm[1];
 			open.FreePanel = fb;
@@ -183,7 +187,7 @@ public static partial class Scenes
 		Add<show_combopack_close>(Window + "Panel_combopack/Button_close").combopack_panel = Obj(Window + "Panel_combopack").transform;
 		Add<button_tapjoymenu>(Window + "Button_freegold").panel_freegold = Obj(Window + "Panel_freegold", 0, 1900, 0);
 		Add<close_tapjoypanel>(Window + "Panel_freegold/Button_close").tapjoy_panel = Obj(Window + "Panel_freegold");
-		Add<everyplay_closepanel>(Window + "Panel_replays/Button_close").facebook_panel = Obj(Window + "Panel_replays", 3300, -1700, -20).transform;
+		Add<everyplay_closepanel>(Window + "Panel_replays/Button_close").facebook_panel = Obj(Window + "Panel_replays").transform;
 		Add<button_rate>(Window + "Panel_buttons/Button_rate");
 		Obj(Window + "blocker", -2000, 0, -40).AddComponent<blocker_reset_timer>();
 		MenuTabsAndLevelUp();
@@ -311,7 +315,7 @@ public static partial class Scenes
 		exit.background_blue = Obj(Window + "Panel_exit/Background_blue");
 	}
 
-	/// <summary>The map's mission pins and mission panel, the tip label and the daily video reward.</summary>
+	/// <summary>The map's mission pins and mission panel and the daily video reward.</summary>
 	static void WorldMap()
 	{
 		Add<_Mission_Generator_ZO>("MISSION_GENERATOR");
@@ -326,8 +330,6 @@ public static partial class Scenes
 			Label(pin + "/Label");
 			Add<Mission_Selector_Infinite_ZO>(pin).english_font = Font("English");
 		}
-		Label(Window + "Panel_mission/Label_tip");
-		Add<tip_selector>(Window + "Panel_mission/Label_tip");
 
 		const string Video = Window + "Panel_video/";
 		Video_control video = Add<Video_control>(Window + "Panel_video");
@@ -560,23 +562,27 @@ public static partial class Scenes
 		return health;
 	}
 
-	/// <summary>A gather mission's pickups (one of each type) and its drop-off with four slots a type.</summary>
+	/// <summary>
+	/// A gather mission's pickups (four of each type, set_0 to set_3, each named by its type) and
+	/// its drop-off with four slots a type; each marker pulses beside its distance scale node.
+	/// </summary>
 	static void GatherLayout()
 	{
 		string[] types = { "GAS", "FOOD", "MEDS" };
 		for (int i = 0; i < types.Length; i++)
-		{
-			string pickup = "Gather/" + types[i];
-			GatherItem_script item = Add<GatherItem_script>(pickup);
-			Obj(pickup).transform.localPosition = new Vector3(10 * (i + 1), 0, 20);
-			Add<BoxCollider>(pickup).isTrigger = true;
-			Add<AudioSource>(pickup).clip = Clip("pickup");
-			item.gatherItem_object = Obj(pickup);
-			item.gatherItem_HUD = Obj(pickup + "/Gather_icon");
-			Add<Waypoint>(pickup + "/Gather_icon");
-			Add<GatherItem_HUD>(pickup + "/Gather_icon");
-			Add<GatherItem_HUD_scale>(pickup + "/Gather_icon");
-		}
+			for (int n = 0; n < 4; n++)
+			{
+				string pickup = "Gather/set_" + n + "/" + types[i];
+				GatherItem_script item = Add<GatherItem_script>(pickup);
+				Obj(pickup).transform.localPosition = new Vector3(10 * (i + 1), 0, 20 + 6 * n);
+				Add<BoxCollider>(pickup).isTrigger = true;
+				Add<AudioSource>(pickup).clip = Clip("pickup");
+				item.gatherItem_object = Obj(pickup);
+				item.gatherItem_HUD = Obj(pickup + "/Gather_icon");
+				Add<Waypoint>(pickup + "/Gather_icon");
+				Add<GatherItem_HUD>(pickup + "/Gather_icon");
+				Add<GatherItem_HUD_scale>(pickup + "/HUD_scalenode");
+			}
 		GatherDump_script dump = Add<GatherDump_script>("Gather/DropOff");
 		Obj("Gather/DropOff").transform.localPosition = new Vector3(0, 0, -20);
 		Add<BoxCollider>("Gather/DropOff").isTrigger = true;
@@ -646,13 +652,17 @@ public static partial class Scenes
 		Add<button_pause_resume>(Hud + "Panel_pause/Button_resume");
 		Add<button_pause_exit>(Hud + "Panel_pause/Button_exit").label_top = Label(Hud + "Panel_pause/Label_top", "Paused");
 		Add<button_share_pause>(Hud + "Panel_pause/Button_share");
+		// The loading label: a tip for the mission being played.
+		Label(Hud + "Panel_loading/Label_tip");
+		Add<tip_selector>(Hud + "Panel_loading/Label_tip");
 		Obj(Hud + "Panel_pause").SetActive(false);
 
 		// The revive panel, parked above the screen until the player dies.
+		Obj(Hud + "Panel_revive", 0, 1400, 0);
 		foreach (string b in new[] { "Button_revive", "Button_revive_video" })
 		{
 			button_revive_yes yes = Add<button_revive_yes>(Hud + "Panel_revive/" + b);
-			yes.panel_revive = Obj(Hud + "Panel_revive", 0, 1400, 0);
+			yes.panel_revive = Obj(Hud + "Panel_revive");
 			yes.video_revive_button = b.EndsWith("video");
 		}
 		Add<button_revive_no>(Hud + "Panel_revive/Button_giveup").panel_revive = Obj(Hud + "Panel_revive");

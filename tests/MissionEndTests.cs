@@ -87,24 +87,26 @@ public class MissionEndTests : Game
 	[Fact]
 	public void GatherCarriesEachPickupToTheDropOffUntilTheGoal()
 	{
-		Run("set Stuff.mission_type GATHER", "set Stuff.gather_type FOOD", "set Stuff.gather_pickups_goal 2");
+		Run("set Stuff.mission_type GATHER", "set Stuff.gather_type FOOD", "set Stuff.gather_pickups_goal 4");
 		Enter();
-		Assert.Equal("True", Show("Gather/DropOff/food_empty_1", "MeshRenderer.enabled"));
+		Assert.Equal("True", Show("Gather/DropOff/food_empty_3", "MeshRenderer.enabled"));
 		Assert.Equal("Gather/DropOff/gas_empty_0: inactive", Commands.Show("Gather/DropOff/gas_empty_0"));
 		Run("move Player 10 0 20");
 		Assert.False(Stuff.gather_is_carrying_pickup);
 		Run("move Player 20 0 20", "frames 1");
 		Assert.True(Stuff.gather_is_carrying_pickup);
-		Assert.Null(GameObject.Find("Gather/FOOD"));
+		Assert.Null(GameObject.Find("Gather/set_0/FOOD"));
 		Assert.Equal("True", Show("Player/Weapon Camera/cam_animnode/mainCam/Gather_Cam/food", "MeshRenderer.enabled"));
 		Assert.Equal("Visible", Show("Gather/DropOff/DropOff_icon", "Waypoint.DisplayStyle"));
 		Run("move Player 0 0 -20", "frames 1");
 		Assert.Equal("True", Show("Gather/DropOff/food_full_0", "MeshRenderer.enabled"));
 		Assert.Equal("300", Show("_SuperSpawner", "Zombie_Count.level_money_earned"));
-		Assert.Equal("1", Show("_SuperSpawner", "Zombie_Count.gather_pickups_left"));
+		Assert.Equal("3", Show("_SuperSpawner", "Zombie_Count.gather_pickups_left"));
 		Assert.False(Stuff.mission_complete);
 		Assert.NotEqual("0", Show("Gather/DropOff/food_full_0", "Transform.localEulerAngles.y"));
 		Assert.NotEqual("(1.0, 1.0, 1.0)", Show("Gather/DropOff/DropOff_icon", "Transform.localScale"));
+		for (int n = 1; n < 4; n++) Run("move Player 20 0 " + (20 + 6 * n), "frames 1", "move Player 0 0 -20", "frames 1");
+		Assert.True(Stuff.mission_complete);
 		NoErrors();
 	}
 }

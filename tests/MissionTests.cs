@@ -38,6 +38,20 @@ public class MissionTests : Game
 	}
 
 	[Fact]
+	public void TheLoadingTipIsFilledAtMainAndDrawnForTheMissionBeingPlayed()
+	{
+		const string Tip = Hud + "Panel_loading/Label_tip";
+		Stuff.mission_type = "RESCUE";
+		Enter();
+		Assert.Equal("[" + Language.Get("TIP_ATTACK_0") + ", " + Language.Get("TIP_ATTACK_1") + "]", Show(Tip, "tip_selector.attack_tips"));
+		tip_selector tips = Commands.Object(Tip).GetComponent<tip_selector>();
+		string[] pool = tips.tier_selection == 0 ? tips.general_tips : tips.tier_selection == 1 ? tips.reminders : tips.rescue_tips;
+		Assert.Contains(Label(Tip), pool);
+		Assert.All(tips.reminders, Assert.NotNull);
+		NoErrors();
+	}
+
+	[Fact]
 	public void WeaponHudShowsTheSelectedGunAndSlowsTheWalkByItsWeight()
 	{
 		Enter();

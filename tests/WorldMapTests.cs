@@ -36,20 +36,6 @@ public class WorldMapTests : Game
 	}
 
 	[Fact]
-	public void TipsAreFilledAtMainAndOneIsShownForTheMissionType()
-	{
-		Stuff.mission_type = "RESCUE";
-		Run("load BZO_map", "frames 1");
-		Assert.Equal("[" + Language.Get("TIP_ATTACK_0") + ", " + Language.Get("TIP_ATTACK_1") + "]", Show(Window + "Panel_mission/Label_tip", "tip_selector.attack_tips"));
-		tip_selector tips = GameObject.Find(Window + "Panel_mission/Label_tip").GetComponent<tip_selector>();
-		string shown = Label(Window + "Panel_mission/Label_tip");
-		string[] pool = tips.tier_selection == 0 ? tips.general_tips : tips.tier_selection == 1 ? tips.reminders : tips.rescue_tips;
-		Assert.Contains(shown, pool);
-		Assert.All(tips.reminders, Assert.NotNull);
-		NoErrors();
-	}
-
-	[Fact]
 	public void DailyVideoRewardIsOfferedTwiceADayAndAddsItsPrize()
 	{
 		const string Video = Window + "Panel_video/";
