@@ -237,7 +237,9 @@ namespace UnityEngine
 						Send(b.gameObject, "OnTriggerExit", a, true, SendMessageOptions.DontRequireReceiver);
 					}
 				}
-			s_contacts.RemoveWhere(k => !k.Item1 || !k.Item2 || !k.Item1.enabled || !k.Item2.enabled || !k.Item1.gameObject.activeInHierarchy || !k.Item2.gameObject.activeInHierarchy);
+			// A contact ends without an exit when either collider has left the live set (destroyed, disabled or inactive).
+			HashSet<Collider> live = new HashSet<Collider>(all);
+			s_contacts.RemoveWhere(k => !live.Contains(k.Item1) || !live.Contains(k.Item2));
 		}
 
 		// ---- Instantiate and Destroy ----
