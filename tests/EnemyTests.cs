@@ -86,6 +86,19 @@ public class EnemyTests : Game
 	}
 
 	[Fact]
+	public void AZombieThatGetsUpIsNoLongerDown()
+	{
+		Enter();
+		Run("set _SuperSpawner Zombie_Count.angry_ratio 1000", "set " + Walker + " Zombie_Brain.does_getup 1");
+		Hit(Walker + "/body", 40f, false);
+		Run("frames 160");
+		Assert.Equal(20f, Brain(Walker).hitpoints);
+		Assert.False(Brain(Walker).is_down);
+		Assert.False(Brain(Walker).start_dying_process);
+		NoErrors();
+	}
+
+	[Fact]
 	public void HitZonesTakeDamageFlagHeadshotsAndKnockTheBodyBack()
 	{
 		Enter();

@@ -264,7 +264,7 @@ public class Zombie_Brain : UnityEngine.MonoBehaviour
         meca_animator.SetFloat("Health", hitpoints);
         agent_speed = agent.velocity.magnitude;
         meca_animator.SetFloat("Speed", agent_speed);
-        if ((bool) target) agent.destination = target.position;
+        if ((bool) target && !(explosion && hitpoints <= 0)) agent.destination = target.position;
         dist_to_target = UnityEngine.Vector3.Distance(transform.position, target.position);
         dist_to_player = UnityEngine.Vector3.Distance(transform.position, player.position);
         meca_animator.SetFloat("Distance", dist_to_target);
@@ -446,6 +446,7 @@ public class Zombie_Brain : UnityEngine.MonoBehaviour
     public virtual System.Collections.IEnumerator GetUp()
     {
         got_up_once = true;
+        is_down = true;
         agent.speed = 0;
         yield return new UnityEngine.WaitForSeconds(0.4f);
         BroadcastMessage("ColliderOff", UnityEngine.SendMessageOptions.DontRequireReceiver);
@@ -466,7 +467,6 @@ public class Zombie_Brain : UnityEngine.MonoBehaviour
                 if (does_get_angry_select == 0) AngryMode();
                 else SetTarget();
             } else SetTarget();
-            is_down = true;
             BroadcastMessage("ColliderOn", UnityEngine.SendMessageOptions.DontRequireReceiver);
         } else {
             is_dead = true;

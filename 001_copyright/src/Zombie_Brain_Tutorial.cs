@@ -302,7 +302,7 @@ public class Zombie_Brain_Tutorial : MonoBehaviour
 		
 		meca_animator.SetFloat("Speed", agent_speed);
 		
-		if(this.target)
+		if(this.target && !(explosion && hitpoints <= 0))
 		agent.destination = this.target.position;
 		
 		dist_to_target = Vector3.Distance(transform.position, this.target.position);
@@ -461,6 +461,7 @@ public class Zombie_Brain_Tutorial : MonoBehaviour
 	public IEnumerator GetUp ()
 	{
 		got_up_once = true;
+		is_down = true;
 		
 		agent.speed = 0;
 		
@@ -483,8 +484,6 @@ public class Zombie_Brain_Tutorial : MonoBehaviour
 			meca_animator.SetBool("Get_Up_Once", true);
 			is_down = false;
 			SetTarget();
-			
-			is_down = true;
 			
 			BroadcastMessage("ColliderOn", SendMessageOptions.DontRequireReceiver); 
 			

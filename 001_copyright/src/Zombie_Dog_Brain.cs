@@ -207,7 +207,7 @@ public class Zombie_Dog_Brain : MonoBehaviour
         }
 
         agent_speed = agent.velocity.magnitude;
-        agent.destination = this.target.position;
+        if (!(explosion && hitpoints <= 0)) agent.destination = this.target.position;
         dist_to_target = Vector3.Distance(transform.position, target.position);
         dist_to_player = Vector3.Distance(transform.position, player.position);
         if (hitpoints > 0)
