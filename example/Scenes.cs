@@ -387,8 +387,7 @@ public static partial class Scenes
 			Label(row + "/Buttons_Group_equpment/Button_equip/button_label");
 			Add<equipmenu_buy_equips>(row + "/Buttons_Group_equpment/Button_buy");
 			Label(row + "/Buttons_Group_equpment/Button_buy/button_label");
-			UILabel amount = Label(row + "/Group/Label");
-			if (item.StartsWith("pow")) loadout.power_amount[int.Parse(item.Substring(3))] = amount;
+			Label(row + "/Group/Label");
 		}
 		foreach (string list in new[] { "tech", "nonstop" })
 		{

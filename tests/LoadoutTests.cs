@@ -66,6 +66,7 @@ public class LoadoutTests : Game
 		Assert.Equal("619270421", Stuff.tech_slot_equipped[14]);
 		Assert.Equal("x 0", Label(L + "Select Equip 1/Label"));
 		Assert.Equal("x 3", Label(L + "Select Equip 2/Label"));
+		Assert.Equal("x 0", Label(L + "UIPanel_tech/UIGrid_tech/pow1/Group/Label"));
 		Assert.Equal(3, Stuff.equip[3]);
 		Stuff.helmet_equipped = "hel2";
 		Run("frames 1");

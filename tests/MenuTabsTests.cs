@@ -144,4 +144,12 @@ public class MenuTabsTests : Game
 		Assert.Single(System.Text.RegularExpressions.Regex.Matches(output.ToString(), "YOUR_LEADERBOARD_ID_XP"));
 		NoErrors();
 	}
+
+	[Fact]
+	public void QuitWithoutAMusicPlayerStillQuits()
+	{
+		Run("set MusicPlayer GameObject.active false", "set Stuff.can_exit_safely true", "set Stuff.exitbutton_pushed true", "frames 60");
+		Assert.Contains("log: Application.Quit", output.ToString());
+		NoErrors();
+	}
 }

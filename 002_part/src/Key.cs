@@ -19,7 +19,7 @@ public class Key : MonoBehaviour
 	/// Autofire owns Fire1, so it is not read here while autofire is on.
 	/// </summary>
 	public virtual void  UpdateInput (){
-		if(key == "Fire1" && zombiecount.autofire_on)
+		if(key == "Fire1" && zombiecount && zombiecount.autofire_on)
 			return;
 	    //do  platform specific checks:
 		if(!toggled){

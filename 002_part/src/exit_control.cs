@@ -80,8 +80,9 @@ public class exit_control : MonoBehaviour
 	public virtual IEnumerator ShutDown()
 	{
 		// The music fades over 1.2 seconds, and the 1.5 seconds of waits let it finish before
-		// Quit. MusicPlayer may be absent, leaving music_player unset.
-		iTween.AudioTo(this.music_player, 0, 1.0f, 1.2f);
+		// Quit. MusicPlayer may be absent, leaving music_player unset and nothing to fade.
+		if (this.music_player)
+			iTween.AudioTo(this.music_player, 0, 1.0f, 1.2f);
 		this.button_exit.SetActive(false);
 		button_no.SetActive(false);
 		button_other.SetActive(false);

@@ -312,6 +312,7 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
         {
             powerbackground_sprite[n] = GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_tech/UIGrid_tech/pow" + n) + "/Buttons_Group_equpment/background").GetComponent(typeof(UISlicedSprite)) as UISlicedSprite;
             power_equip[n] = GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_tech/UIGrid_tech/pow" + n) + "/Buttons_Group_equpment/Button_equip");
+            power_amount[n] = GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_tech/UIGrid_tech/pow" + n) + "/Group/Label").GetComponent(typeof(UILabel)) as UILabel;
             power_buylabel[n] = GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_tech/UIGrid_tech/pow" + n) + "/Buttons_Group_equpment/Button_buy/button_label").GetComponent(typeof(UILabel)) as UILabel;
             power_equiplabel[n] = GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_tech/UIGrid_tech/pow" + n) + "/Buttons_Group_equpment/Button_equip/button_label").GetComponent(typeof(UILabel)) as UILabel;
             // The font must be set before the text, so that the localized glyphs come from the

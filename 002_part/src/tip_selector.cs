@@ -19,6 +19,7 @@ public class tip_selector : MonoBehaviour {
 	
 	public virtual void Awake () {
 		text = ((UILabel)gameObject.GetComponent(typeof(UILabel)) as UILabel);
+		Main();
 	}
 	
 	public virtual void Start () {

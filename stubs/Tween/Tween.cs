@@ -59,7 +59,7 @@ public class iTween : MonoBehaviour
 	/// <summary>Moves the target's AudioSource volume and pitch to the given values over time.</summary>
 	public static void AudioTo(GameObject target, float volume, float pitch, float time)
 	{
-		if (!target || !target.audio) return;
+		if (!target.audio) return;
 		AudioSource source = target.audio;
 		float v0 = source.volume, p0 = source.pitch;
 		Run(target, time, 0f, f => { source.volume = Mathf.Lerp(v0, volume, f); source.pitch = Mathf.Lerp(p0, pitch, f); });
