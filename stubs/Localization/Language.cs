@@ -1,5 +1,5 @@
 // Stand-in for the localization kit: English only. Get reads the English table that ships with
-// the game (002_part/Resources/English.txt, "key=text" a line); a missing key returns the key.
+// the game (Resources/English.txt, "key=text" a line); a missing key returns the key.
 using System.Collections.Generic;
 using System.IO;
 
