@@ -131,11 +131,10 @@ public class Tutorial_Control_BZO : MonoBehaviour
 		medkit_button.SetActive(false);
 		grenade_button.SetActive(false);
 		nextgun.SetActive(false);
-		int newValue1 = (int) (400);
 		// The buy-ammo button is moved to local y 400 rather than deactivated, and Step_070 moves
 		// it to y -60 to show it; it stays active the whole time.
-		Vector3 temp_trans = (Vector3) (buyammo_button.transform.localPosition);
-		temp_trans.y = (float) (newValue1);
+		Vector3 temp_trans = buyammo_button.transform.localPosition;
+		temp_trans.y = 400;
 		buyammo_button.transform.localPosition = temp_trans;
 		arrow_buyammo.SetActive(false);
 		zombie_killcount.SetActive(false);
@@ -158,29 +157,29 @@ public class Tutorial_Control_BZO : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator  Start()
 	{
-		player.health = (int) (25);
-		gun_script.ammoLeft = (int) (7);
-		Stuff.selected_item = (string) ("gun1");
+		player.health = 25;
+		gun_script.ammoLeft = 7;
+		Stuff.selected_item = "gun1";
 		// Every voice line follows the same order: set the clip, set the subtitle text, raise
 		// Stuff.new_subtitle, then Play. Playing on the shared AudioSource cuts off the previous
 		// line, so the waits between lines are tuned to clip lengths.
-		yield return new WaitForSeconds((float) (0.6f));
-		iTween.FadeTo(fade_black, iTween.Hash("alpha", (int) (0), "time", (int) (3), "delay", (int) (0), "easetype", iTween.EaseType.easeInOutSine));
-		yield return new WaitForSeconds((float) (1f));
-		audio.clip = (AudioClip) (B_carefulhearzombies);
-		subtitle.text = (string) (Language.Get("TUTORIAL_CAREFULHEAR"));
-		Stuff.new_subtitle = (bool) (true);
+		yield return new WaitForSeconds(0.6f);
+		iTween.FadeTo(fade_black, iTween.Hash("alpha", 0, "time", 3, "delay", 0, "easetype", iTween.EaseType.easeInOutSine));
+		yield return new WaitForSeconds(1f);
+		audio.clip = B_carefulhearzombies;
+		subtitle.text = Language.Get("TUTORIAL_CAREFULHEAR");
+		Stuff.new_subtitle = true;
 		audio.Play();
-		yield return new WaitForSeconds((float) (2.8f));
-		audio.clip = (AudioClip) (E_here);
-		subtitle.text = (string) (Language.Get("TUTORIAL_HERE"));
-		Stuff.new_subtitle = (bool) (true);
+		yield return new WaitForSeconds(2.8f);
+		audio.clip = E_here;
+		subtitle.text = Language.Get("TUTORIAL_HERE");
+		Stuff.new_subtitle = true;
 		audio.Play();
 		medkit_button.SetActive(true);
-		yield return new WaitForSeconds((float) (0.6f));
-		audio.clip = (AudioClip) (F_useamedkit);
-		subtitle.text = (string) (Language.Get("TUTORIAL_MEDKIT"));
-		Stuff.new_subtitle = (bool) (true);
+		yield return new WaitForSeconds(0.6f);
+		audio.clip = F_useamedkit;
+		subtitle.text = Language.Get("TUTORIAL_MEDKIT");
+		Stuff.new_subtitle = true;
 		audio.Play();
 	}
 	
@@ -194,116 +193,116 @@ public class Tutorial_Control_BZO : MonoBehaviour
 		// Health is clamped to at least 20 every frame, so the player cannot die during the
 		// tutorial; this also keeps the medkit step reachable from the 25 set in Start.
 		if(player.health < 20)
-		player.health = (int) (20);
+		player.health = 20;
 		if(zombie_killcount.active)
-		label_zcounter.text = (string) (string.Empty + zombiecount.level_kills + "/4");
+		label_zcounter.text = zombiecount.level_kills + "/4";
 		// Reaching 100 health is what ends the medkit step; Step_020_end guards it so Step_030
 		// starts only once even though health stays at 100.
 		if(player.health >= 100 && Step_020_end == false)
 		{
-			Step_020_end = (bool) (true);
+			Step_020_end = true;
 			arrow_medkit.SetActive(false);
 			StartCoroutine_Auto(Step_030());
 		}
 		if(Step_030_start == true)
 		if((player_transform.transform.eulerAngles.y > 2 && player_transform.transform.eulerAngles.y < 10) || (player_transform.transform.eulerAngles.y < 358 && player_transform.transform.eulerAngles.y > 350))
 		{
-			Step_030_start = (bool) (false);
+			Step_030_start = false;
 			StartCoroutine_Auto(Step_040());
 		}
 		if(Step_040_start == true)
-		if(player_transform.transform.position.x > (int) (-47) || player_transform.transform.position.x < (int) (-50) || player_transform.transform.position.z < (int) (81) || player_transform.transform.position.z > (int) (84))
+		if(player_transform.transform.position.x > -47 || player_transform.transform.position.x < -50 || player_transform.transform.position.z < 81 || player_transform.transform.position.z > 84)
 		{
-			Step_040_start = (bool) (false);
+			Step_040_start = false;
 			// Walking leads straight to Step_060 here, so Step_045 and Step_050 (the 180 buttons
 			// and the gun search) are not started from this dispatcher.
 			StartCoroutine_Auto(Step_060());
 		}
 		if(Step_045_start == true && button180_clicked == true)
 		{
-			Step_045_start = (bool) (false);
+			Step_045_start = false;
 			StartCoroutine_Auto(Step_050());
 		}
 		if(Step_050_start == true && Stuff.Tutorial_pickup_gun == true)
 		{
-			Step_050_start = (bool) (false);
+			Step_050_start = false;
 			StartCoroutine_Auto(Step_060());
 		}
 		// Most transitions also wait for audio.isPlaying to be false, so a step never cuts off the
 		// voice line still playing; a looping clip would stall the tutorial.
 		if(Step_060_start == true && Stuff.tutorial_fire == true && audio.isPlaying == false)
 		{
-			Step_060_start = (bool) (false);
+			Step_060_start = false;
 			StartCoroutine_Auto(Step_070());
 		}
 		if(Step_070_start == true && zombiecount.Tutorial_1stzombie_dead == true && audio.isPlaying == false)
 		{
-			Step_070_start = (bool) (false);
+			Step_070_start = false;
 			StartCoroutine_Auto(Step_080());
 		}
 		// Step_080 is started only after Step_070 has run and the first zombie is dead, so a
 		// positive ammoLeft here means ammo was bought or reloaded after the shot from Start's 7
 		// rounds.
-		if(Step_080_start == true && gun_script.ammoLeft > (int) (0) && audio.isPlaying == false)
+		if(Step_080_start == true && gun_script.ammoLeft > 0 && audio.isPlaying == false)
 		{
-			Step_080_start = (bool) (false);
+			Step_080_start = false;
 			StartCoroutine_Auto(Step_090());
 		}
 		if(Step_090_start == true && Stuff.Tutorial_trigger_1stzombie == true && audio.isPlaying == false)
 		{
-			Step_090_start = (bool) (false);
+			Step_090_start = false;
 			StartCoroutine_Auto(Step_100());
 		}
 		if(Step_100_start == true && zombiecount.Tutorial_1stzombie_dead == true)
 		{
-			Step_100_start = (bool) (false);
+			Step_100_start = false;
 			StartCoroutine_Auto(Step_110());
 		}
 		if(Step_110_start == true && Stuff.Tutorial_trigger_2nd == true && audio.isPlaying == false)
 		{
-			Step_110_start = (bool) (false);
+			Step_110_start = false;
 			Step_120();
 		}
 		// Step_120_played starts false and is set here, so this fires on the third trigger alone,
 		// without needing Step_110 to have finished first.
 		if(Step_120_played == false && Stuff.Tutorial_trigger_3rd == true && audio.isPlaying == false)
 		{
-			Step_120_played = (bool) (true);
+			Step_120_played = true;
 			StartCoroutine_Auto(Step_130());
 		}
 		if(zombiecount.Tutorial_3rdZombieA_dead == true && zombie3rd_A_audioplayed == false)
 		{
-			zombie3rd_A_audioplayed = (bool) (true);
+			zombie3rd_A_audioplayed = true;
 			StartCoroutine_Auto(Step_140());
 		}
 		if(zombiecount.Tutorial_3rdZombieB_dead == true && zombie3rd_B_audioplayed == false)
 		{
-			zombie3rd_B_audioplayed = (bool) (true);
+			zombie3rd_B_audioplayed = true;
 			StartCoroutine_Auto(Step_150());
 		}
 		// Step_150_start is used inverted here: false means Step_160 has not yet run, and it
 		// starts once both third-wave zombies are dead, whichever died last.
 		if(Step_150_start == false && zombiecount.Tutorial_3rdZombieB_dead == true && zombiecount.Tutorial_3rdZombieA_dead == true)
 		{
-			Step_150_start = (bool) (true);
+			Step_150_start = true;
 			StartCoroutine_Auto(Step_160());
 		}
 		if(last_zombie_triggered == false && Stuff.Tutorial_trigger_4th == true)
 		{
-			last_zombie_triggered = (bool) (true);
+			last_zombie_triggered = true;
 			StartCoroutine_Auto(Step_170());
 		}
 		if(zombiecount.Tutorial_4thzombie_dead == true && zombie4th_audioplayed == false)
 		{
-			zombie4th_audioplayed = (bool) (true);
+			zombie4th_audioplayed = true;
 			StartCoroutine_Auto(Step_180());
 		}
 		// The click counter is reset to 0 before Step_190 starts, so each grenade press schedules
 		// exactly one check; several presses in one frame still count as one.
-		if(zombiecount.times_grenadebutton_clicked > (int) (0))
+		if(zombiecount.times_grenadebutton_clicked > 0)
 		{
-			zombiecount.times_grenadebutton_clicked = (int) (0);
-			thatwasbad = (bool) (true);
+			zombiecount.times_grenadebutton_clicked = 0;
+			thatwasbad = true;
 			arrow_grenade.SetActive(false);
 			StartCoroutine_Auto(Step_190());
 		}
@@ -321,156 +320,155 @@ public class Tutorial_Control_BZO : MonoBehaviour
 	public virtual IEnumerator  Step_030()
 	{
 		fade_black.SetActive(false);
-		yield return new WaitForSeconds((float) (1.2f));
-		audio.clip = (AudioClip) (okay);
-		subtitle.text = (string) (Language.Get("STORE_OKAY"));
-		Stuff.new_subtitle = (bool) (true);
+		yield return new WaitForSeconds(1.2f);
+		audio.clip = okay;
+		subtitle.text = Language.Get("STORE_OKAY");
+		Stuff.new_subtitle = true;
 		audio.Play();
-		yield return new WaitForSeconds((float) (0.7f));
-		audio.clip = (AudioClip) (G_imgonnahelpyou);
-		subtitle.text = (string) (Language.Get("TUTORIAL_IMGOING"));
-		Stuff.new_subtitle = (bool) (true);
+		yield return new WaitForSeconds(0.7f);
+		audio.clip = G_imgonnahelpyou;
+		subtitle.text = Language.Get("TUTORIAL_IMGOING");
+		Stuff.new_subtitle = true;
 		audio.Play();
-		yield return new WaitForSeconds((float) (1.6f));
-		audio.clip = (AudioClip) (H_butfirstletseemove);
-		subtitle.text = (string) (Language.Get("TUTORIAL_BUTFIRST"));
-		Stuff.new_subtitle = (bool) (true);
+		yield return new WaitForSeconds(1.6f);
+		audio.clip = H_butfirstletseemove;
+		subtitle.text = Language.Get("TUTORIAL_BUTFIRST");
+		Stuff.new_subtitle = true;
 		audio.Play();
-		yield return new WaitForSeconds((float) (2));
-		audio.clip = (AudioClip) (I_dragrightscreen);
-		subtitle.text = (string) (Language.Get("TUTORIAL_DRAGRIGHT"));
-		Stuff.new_subtitle = (bool) (true);
+		yield return new WaitForSeconds(2);
+		audio.clip = I_dragrightscreen;
+		subtitle.text = Language.Get("TUTORIAL_DRAGRIGHT");
+		Stuff.new_subtitle = true;
 		audio.Play();
 		rightscreen.SetActive(true);
 		arrow_rightscreen.SetActive(true);
 		// Player controls are first enabled here, after the fade and intro lines, so input cannot
 		// be used during the opening.
-		Stuff.Tutorial_controls_ON = (bool) (true);
-		Step_030_start = (bool) (true);
+		Stuff.Tutorial_controls_ON = true;
+		Step_030_start = true;
 	}
 	
 	public virtual IEnumerator  Step_040()
 	{
-		yield return new WaitForSeconds((float) (1.5f));
+		yield return new WaitForSeconds(1.5f);
 		rightscreen.SetActive(false);
 		arrow_rightscreen.SetActive(false);
-		audio.clip = (AudioClip) (goodjob);
-		subtitle.text = (string) (Language.Get("SUBTITLE_PRAISE_JOB"));
-		Stuff.new_subtitle = (bool) (true);
+		audio.clip = goodjob;
+		subtitle.text = Language.Get("SUBTITLE_PRAISE_JOB");
+		Stuff.new_subtitle = true;
 		audio.Play();
-		yield return new WaitForSeconds((float) (0.7f));
-		audio.clip = (AudioClip) (J_trytowalk);
-		subtitle.text = (string) (Language.Get("TUTORIAL_TRYWALK"));
-		Stuff.new_subtitle = (bool) (true);
+		yield return new WaitForSeconds(0.7f);
+		audio.clip = J_trytowalk;
+		subtitle.text = Language.Get("TUTORIAL_TRYWALK");
+		Stuff.new_subtitle = true;
 		audio.Play();
-		yield return new WaitForSeconds((float) (1.5f));
-		audio.clip = (AudioClip) (K_useleftsidescreen);
-		subtitle.text = (string) (Language.Get("TUTORIAL_USELEFT"));
-		Stuff.new_subtitle = (bool) (true);
+		yield return new WaitForSeconds(1.5f);
+		audio.clip = K_useleftsidescreen;
+		subtitle.text = Language.Get("TUTORIAL_USELEFT");
+		Stuff.new_subtitle = true;
 		audio.Play();
 		leftscreen.SetActive(true);
 		arrow_leftscreen.SetActive(true);
-		Stuff.turn_off_stick = (bool) (false);
-		Step_040_start = (bool) (true);
+		Stuff.turn_off_stick = false;
+		Step_040_start = true;
 	}
 	
 	public virtual IEnumerator  Step_045()
 	{
-		yield return new WaitForSeconds((float) (1));
+		yield return new WaitForSeconds(1);
 		leftscreen.SetActive(false);
 		arrow_leftscreen.SetActive(false);
-		audio.clip = (AudioClip) (greatjob);
-		subtitle.text = (string) (Language.Get("SUBTITLES_PRAISE_GREATJOB"));
-		Stuff.new_subtitle = (bool) (true);
+		audio.clip = greatjob;
+		subtitle.text = Language.Get("SUBTITLES_PRAISE_GREATJOB");
+		Stuff.new_subtitle = true;
 		audio.Play();
-		yield return new WaitForSeconds((float) (1));
+		yield return new WaitForSeconds(1);
 		button180_left.SetActive(true);
 		button180_right.SetActive(true);
 		button180_left_arrow.SetActive(true);
 		button180_right_arrow.SetActive(true);
-		audio.clip = (AudioClip) (L_180buttons);
-		subtitle.text = (string) (Language.Get("TUTORIAL_BUTTON180"));
-		Stuff.new_subtitle = (bool) (true);
+		audio.clip = L_180buttons;
+		subtitle.text = Language.Get("TUTORIAL_BUTTON180");
+		Stuff.new_subtitle = true;
 		audio.Play();
-		Step_045_start = (bool) (true);
+		Step_045_start = true;
 	}
 	
 	public virtual IEnumerator  Step_050()
 	{
-		yield return new WaitForSeconds((float) (0.6f));
+		yield return new WaitForSeconds(0.6f);
 		button180_left_arrow.SetActive(false);
 		button180_right_arrow.SetActive(false);
-		audio.clip = (AudioClip) (excellentwork);
-		subtitle.text = (string) (Language.Get("SUBTITLES_PRAISE_EXCELLENT"));
-		Stuff.new_subtitle = (bool) (true);
+		audio.clip = excellentwork;
+		subtitle.text = Language.Get("SUBTITLES_PRAISE_EXCELLENT");
+		Stuff.new_subtitle = true;
 		audio.Play();
-		yield return new WaitForSeconds((float) (1.3f));
-		audio.clip = (AudioClip) (M_nowgofindweapon);
-		subtitle.text = (string) (Language.Get("TUTORIAL_FINDWEAPON"));
-		Stuff.new_subtitle = (bool) (true);
+		yield return new WaitForSeconds(1.3f);
+		audio.clip = M_nowgofindweapon;
+		subtitle.text = Language.Get("TUTORIAL_FINDWEAPON");
+		Stuff.new_subtitle = true;
 		audio.Play();
-		yield return new WaitForSeconds((float) (1.5f));
-		Step_050_start = (bool) (true);
+		yield return new WaitForSeconds(1.5f);
+		Step_050_start = true;
 	}
 	
 	public virtual IEnumerator  Step_060()
 	{
-		yield return new WaitForSeconds((float) (1));
+		yield return new WaitForSeconds(1);
 		leftscreen.SetActive(false);
 		arrow_leftscreen.SetActive(false);
-		audio.clip = (AudioClip) (greatjob);
-		subtitle.text = (string) (Language.Get("SUBTITLES_PRAISE_GREATJOB"));
-		Stuff.new_subtitle = (bool) (true);
+		audio.clip = greatjob;
+		subtitle.text = Language.Get("SUBTITLES_PRAISE_GREATJOB");
+		Stuff.new_subtitle = true;
 		audio.Play();
-		yield return new WaitForSeconds((float) (1));
-		audio.clip = (AudioClip) (gun_pickup_sound);
+		yield return new WaitForSeconds(1);
+		audio.clip = gun_pickup_sound;
 		audio.Play();
 		// Both weapon slots point at the same gun, so switching weapons during the tutorial always
 		// yields that gun.
-		player_weapons.weapons[0] = (GameObject) (gun);
-		player_weapons.weapons[1] = (GameObject) (gun);
-		yield return new WaitForSeconds((float) (0.7f));
-		audio.clip = (AudioClip) (N_lockload);
-		subtitle.text = (string) (Language.Get("SUBTITLE_LOCKLOAD"));
-		Stuff.new_subtitle = (bool) (true);
+		player_weapons.weapons[0] = gun;
+		player_weapons.weapons[1] = gun;
+		yield return new WaitForSeconds(0.7f);
+		audio.clip = N_lockload;
+		subtitle.text = Language.Get("SUBTITLE_LOCKLOAD");
+		Stuff.new_subtitle = true;
 		audio.Play();
-		yield return new WaitForSeconds((float) (1.2f));
-		audio.clip = (AudioClip) (O_zombiehuntingtime);
-		subtitle.text = (string) (Language.Get("SUBTITLES_WAVE_ZOMBIEHUNT"));
-		Stuff.new_subtitle = (bool) (true);
+		yield return new WaitForSeconds(1.2f);
+		audio.clip = O_zombiehuntingtime;
+		subtitle.text = Language.Get("SUBTITLES_WAVE_ZOMBIEHUNT");
+		Stuff.new_subtitle = true;
 		audio.Play();
-		zombiecount.Tutorial_trigger_1stzombie = (bool) (true);
-		yield return new WaitForSeconds((float) (2));
+		zombiecount.Tutorial_trigger_1stzombie = true;
+		yield return new WaitForSeconds(2);
 		// tutorial_fire is cleared just before fire is unlocked, so a value left over from earlier
 		// cannot satisfy the Step_060 check in Update; only a shot after this point counts.
-		Stuff.tutorial_fire = (bool) (false);
-		audio.clip = (AudioClip) (P_pushbuttontofire);
-		subtitle.text = (string) (Language.Get("TUTORIAL_BUTTONFIRE"));
-		Stuff.new_subtitle = (bool) (true);
+		Stuff.tutorial_fire = false;
+		audio.clip = P_pushbuttontofire;
+		subtitle.text = Language.Get("TUTORIAL_BUTTONFIRE");
+		Stuff.new_subtitle = true;
 		audio.Play();
-		Stuff.turn_off_fire = (bool) (false);
-		Step_060_start = (bool) (true);
+		Stuff.turn_off_fire = false;
+		Step_060_start = true;
 	}
 	
 	public virtual IEnumerator  Step_070()
 	{
-		yield return new WaitForSeconds((float) (2));
-		audio.clip = (AudioClip) (Y_shootthatzombie);
-		subtitle.text = (string) (Language.Get("TUTORIAL_SHOOTZOMBIE"));
-		Stuff.new_subtitle = (bool) (true);
+		yield return new WaitForSeconds(2);
+		audio.clip = Y_shootthatzombie;
+		subtitle.text = Language.Get("TUTORIAL_SHOOTZOMBIE");
+		Stuff.new_subtitle = true;
 		audio.Play();
-		yield return new WaitForSeconds((float) (2.5f));
-		audio.clip = (AudioClip) (R_usebuttonbuyammo);
-		subtitle.text = (string) (Language.Get("TUTORIAL_BUTTONBUYAMMO"));
-		Stuff.new_subtitle = (bool) (true);
+		yield return new WaitForSeconds(2.5f);
+		audio.clip = R_usebuttonbuyammo;
+		subtitle.text = Language.Get("TUTORIAL_BUTTONBUYAMMO");
+		Stuff.new_subtitle = true;
 		audio.Play();
-		int neg286 = (int) (- 60);
-		Vector3 temp_trans = (Vector3) (buyammo_button.transform.localPosition);
-		temp_trans.y = (float) (neg286);
+		Vector3 temp_trans = buyammo_button.transform.localPosition;
+		temp_trans.y = -60;
 		buyammo_button.transform.localPosition = temp_trans;
 		arrow_buyammo.SetActive(true);
-		yield return new WaitForSeconds((float) (3));
-		Step_070_start = (bool) (true);
+		yield return new WaitForSeconds(3);
+		Step_070_start = true;
 	}
 	
 	/// <summary>
@@ -480,10 +478,10 @@ public class Tutorial_Control_BZO : MonoBehaviour
 	public virtual IEnumerator  Step_080()
 	{
 		arrow_buyammo.SetActive(false);
-		yield return new WaitForSeconds((float) (1));
-		audio.clip = (AudioClip) (goodjob);
-		subtitle.text = (string) (Language.Get("SUBTITLE_PRAISE_JOB"));
-		Stuff.new_subtitle = (bool) (true);
+		yield return new WaitForSeconds(1);
+		audio.clip = goodjob;
+		subtitle.text = Language.Get("SUBTITLE_PRAISE_JOB");
+		Stuff.new_subtitle = true;
 		audio.Play();
 		StartCoroutine_Auto(Step_090());
 	}
@@ -492,61 +490,61 @@ public class Tutorial_Control_BZO : MonoBehaviour
 	{
 		// The third wave is armed at the start of this step, before the dialogue, so those zombies
 		// can be in place when the waypoint appears.
-		zombiecount.Tutorial_trigger_3rdzombies = (bool) (true);
-		yield return new WaitForSeconds((float) (2));
-		audio.clip = (AudioClip) (V_letsgetgoing);
-		subtitle.text = (string) (Language.Get("SUBTITLES_GATHER_GETGOING"));
-		Stuff.new_subtitle = (bool) (true);
+		zombiecount.Tutorial_trigger_3rdzombies = true;
+		yield return new WaitForSeconds(2);
+		audio.clip = V_letsgetgoing;
+		subtitle.text = Language.Get("SUBTITLES_GATHER_GETGOING");
+		Stuff.new_subtitle = true;
 		audio.Play();
-		yield return new WaitForSeconds((float) (1.5f));
-		audio.clip = (AudioClip) (Z_bunchofzombies);
-		subtitle.text = (string) (Language.Get("SUBTITLES_ALERT_BUNCH"));
-		Stuff.new_subtitle = (bool) (true);
+		yield return new WaitForSeconds(1.5f);
+		audio.clip = Z_bunchofzombies;
+		subtitle.text = Language.Get("SUBTITLES_ALERT_BUNCH");
+		Stuff.new_subtitle = true;
 		audio.Play();
 		mid_waypoint.DisplayStyle = Waypoint.Display.AlwaysOn;
-		Step_090_start = (bool) (true);
-		yield return new WaitForSeconds((float) (4));
+		Step_090_start = true;
+		yield return new WaitForSeconds(4);
 		// The reminder plays only if nothing is speaking and the first zombie trigger is still
 		// unset 5.5 s after the step began; otherwise it is dropped, not queued.
 		if(audio.isPlaying == false && Stuff.Tutorial_trigger_1stzombie == false)
 		{
-			audio.clip = (AudioClip) (X_staysharp);
-			subtitle.text = (string) (Language.Get("SUBTITLE_STAYSHARP"));
-			Stuff.new_subtitle = (bool) (true);
+			audio.clip = X_staysharp;
+			subtitle.text = Language.Get("SUBTITLE_STAYSHARP");
+			Stuff.new_subtitle = true;
 			audio.Play();
 		}
 	}
 	
 	public virtual IEnumerator  Step_100()
 	{
-		yield return new WaitForSeconds((float) (1));
-		audio.clip = (AudioClip) (Y_shootthatzombie);
-		subtitle.text = (string) (Language.Get("TUTORIAL_SHOOTZOMBIE"));
-		Stuff.new_subtitle = (bool) (true);
+		yield return new WaitForSeconds(1);
+		audio.clip = Y_shootthatzombie;
+		subtitle.text = Language.Get("TUTORIAL_SHOOTZOMBIE");
+		Stuff.new_subtitle = true;
 		audio.Play();
 		zombie_killcount.SetActive(true);
-		yield return new WaitForSeconds((float) (3));
-		Step_100_start = (bool) (true);
+		yield return new WaitForSeconds(3);
+		Step_100_start = true;
 	}
 	
 	public virtual IEnumerator  Step_110()
 	{
-		yield return new WaitForSeconds((float) (1));
-		audio.clip = (AudioClip) (excellentwork);
-		subtitle.text = (string) (Language.Get("SUBTITLES_PRAISE_EXCELLENT"));
-		Stuff.new_subtitle = (bool) (true);
+		yield return new WaitForSeconds(1);
+		audio.clip = excellentwork;
+		subtitle.text = Language.Get("SUBTITLES_PRAISE_EXCELLENT");
+		Stuff.new_subtitle = true;
 		audio.Play();
-		yield return new WaitForSeconds((float) (1.5f));
-		audio.clip = (AudioClip) (Z_manualshooting);
-		subtitle.text = (string) (Language.Get("TUTORIAL_MANUALFIRE"));
-		Stuff.new_subtitle = (bool) (true);
+		yield return new WaitForSeconds(1.5f);
+		audio.clip = Z_manualshooting;
+		subtitle.text = Language.Get("TUTORIAL_MANUALFIRE");
+		Stuff.new_subtitle = true;
 		audio.Play();
-		yield return new WaitForSeconds((float) (4));
+		yield return new WaitForSeconds(4);
 		// The implicit bool check on a UnityEngine.Object skips icons that are unassigned or
 		// destroyed.
 		if((bool)down_icon_2)
 		down_icon_2.SetActive(true);
-		Step_110_start = (bool) (true);
+		Step_110_start = true;
 	}
 	
 	public virtual void  Step_120()
@@ -557,70 +555,70 @@ public class Tutorial_Control_BZO : MonoBehaviour
 	
 	public virtual IEnumerator  Step_130()
 	{
-		yield return new WaitForSeconds((float) (1));
-		audio.clip = (AudioClip) (B_carefulhearzombies);
-		subtitle.text = (string) (Language.Get("TUTORIAL_CAREFULHEAR"));
-		Stuff.new_subtitle = (bool) (true);
+		yield return new WaitForSeconds(1);
+		audio.clip = B_carefulhearzombies;
+		subtitle.text = Language.Get("TUTORIAL_CAREFULHEAR");
+		Stuff.new_subtitle = true;
 		audio.Play();
 		exit_waypoint.DisplayStyle = Waypoint.Display.AlwaysOn;
-		yield return new WaitForSeconds((float) (3));
-		audio.clip = (AudioClip) (C_usebuttontoaim);
-		subtitle.text = (string) (Language.Get("TUTORIAL_BUTTONAIM"));
-		Stuff.new_subtitle = (bool) (true);
+		yield return new WaitForSeconds(3);
+		audio.clip = C_usebuttontoaim;
+		subtitle.text = Language.Get("TUTORIAL_BUTTONAIM");
+		Stuff.new_subtitle = true;
 		audio.Play();
-		Stuff.turn_off_zoom = (bool) (false);
-		yield return new WaitForSeconds((float) (5));
+		Stuff.turn_off_zoom = false;
+		yield return new WaitForSeconds(5);
 		if(audio.isPlaying == false)
 		{
-			audio.clip = (AudioClip) (D_takeoutzombies);
-			subtitle.text = (string) (Language.Get("SUBTITLES_TAKEOUT"));
-			Stuff.new_subtitle = (bool) (true);
+			audio.clip = D_takeoutzombies;
+			subtitle.text = Language.Get("SUBTITLES_TAKEOUT");
+			Stuff.new_subtitle = true;
 			audio.Play();
 		}
-		yield return new WaitForSeconds((float) (15));
+		yield return new WaitForSeconds(15);
 		// Second reminder after another 15 s, only while fewer than 3 kills are counted, so it
 		// stops nagging once the wave is mostly cleared.
-		if(audio.isPlaying == false && zombiecount.level_kills < (int) (3))
+		if(audio.isPlaying == false && zombiecount.level_kills < 3)
 		{
-			audio.clip = (AudioClip) (D_takeoutzombies);
-			subtitle.text = (string) (Language.Get("SUBTITLES_TAKEOUT"));
-			Stuff.new_subtitle = (bool) (true);
+			audio.clip = D_takeoutzombies;
+			subtitle.text = Language.Get("SUBTITLES_TAKEOUT");
+			Stuff.new_subtitle = true;
 			audio.Play();
 		}
 	}
 	
 	public virtual IEnumerator  Step_140()
 	{
-		yield return new WaitForSeconds((float) (0.6f));
+		yield return new WaitForSeconds(0.6f);
 		// Praise lines are skipped, not delayed, when another line is still playing, so kills
 		// close together may produce one comment.
 		if(audio.isPlaying == false)
 		{
-			audio.clip = (AudioClip) (E_niceshot);
-			subtitle.text = (string) (Language.Get("SUBTITLES_PRAISE_NICESHOT"));
-			Stuff.new_subtitle = (bool) (true);
+			audio.clip = E_niceshot;
+			subtitle.text = Language.Get("SUBTITLES_PRAISE_NICESHOT");
+			Stuff.new_subtitle = true;
 			audio.Play();
 		}
 	}
 	
 	public virtual IEnumerator  Step_150()
 	{
-		yield return new WaitForSeconds((float) (0.6f));
+		yield return new WaitForSeconds(0.6f);
 		if(audio.isPlaying == false)
 		{
-			audio.clip = (AudioClip) (greatjob);
-			subtitle.text = (string) (Language.Get("SUBTITLES_PRAISE_GREATJOB"));
-			Stuff.new_subtitle = (bool) (true);
+			audio.clip = greatjob;
+			subtitle.text = Language.Get("SUBTITLES_PRAISE_GREATJOB");
+			Stuff.new_subtitle = true;
 			audio.Play();
 		}
 	}
 	
 	public virtual IEnumerator  Step_160()
 	{
-		yield return new WaitForSeconds((float) (3));
-		audio.clip = (AudioClip) (F_letskeepgoing);
-		subtitle.text = (string) (Language.Get("SUBTITLES_PRAISE_KEEPGOING"));
-		Stuff.new_subtitle = (bool) (true);
+		yield return new WaitForSeconds(3);
+		audio.clip = F_letskeepgoing;
+		subtitle.text = Language.Get("SUBTITLES_PRAISE_KEEPGOING");
+		Stuff.new_subtitle = true;
 		audio.Play();
 		if((bool)down_icon_3)
 		down_icon_3.SetActive(true);
@@ -629,42 +627,42 @@ public class Tutorial_Control_BZO : MonoBehaviour
 	
 	public virtual IEnumerator  Step_170()
 	{
-		zombiecount.Tutorial_trigger_4thzombie = (bool) (true);
-		yield return new WaitForSeconds((float) (1));
-		audio.clip = (AudioClip) (G_thiszombielookstough);
-		subtitle.text = (string) (Language.Get("TUTORIAL_LOOKSTOUGH"));
-		Stuff.new_subtitle = (bool) (true);
+		zombiecount.Tutorial_trigger_4thzombie = true;
+		yield return new WaitForSeconds(1);
+		audio.clip = G_thiszombielookstough;
+		subtitle.text = Language.Get("TUTORIAL_LOOKSTOUGH");
+		Stuff.new_subtitle = true;
 		audio.Play();
-		yield return new WaitForSeconds((float) (2));
-		audio.clip = (AudioClip) (H_timetokickbutt);
-		subtitle.text = (string) (Language.Get("SUBTITLES_WAVE_KICKBUTT"));
-		Stuff.new_subtitle = (bool) (true);
+		yield return new WaitForSeconds(2);
+		audio.clip = H_timetokickbutt;
+		subtitle.text = Language.Get("SUBTITLES_WAVE_KICKBUTT");
+		Stuff.new_subtitle = true;
 		audio.Play();
-		yield return new WaitForSeconds((float) (1.8f));
-		audio.clip = (AudioClip) (I_usegrenade);
-		subtitle.text = (string) (Language.Get("TUTORIAL_USEGRENADE"));
-		Stuff.new_subtitle = (bool) (true);
+		yield return new WaitForSeconds(1.8f);
+		audio.clip = I_usegrenade;
+		subtitle.text = Language.Get("TUTORIAL_USEGRENADE");
+		Stuff.new_subtitle = true;
 		audio.Play();
 		grenade_button.SetActive(true);
 	}
 	
 	public virtual IEnumerator  Step_180()
 	{
-		yield return new WaitForSeconds((float) (1.2f));
-		audio.clip = (AudioClip) (J_thatwasawesome);
-		subtitle.text = (string) (Language.Get("SUBTITLES_COMPLETE_AWESOME"));
-		Stuff.new_subtitle = (bool) (true);
+		yield return new WaitForSeconds(1.2f);
+		audio.clip = J_thatwasawesome;
+		subtitle.text = Language.Get("SUBTITLES_COMPLETE_AWESOME");
+		Stuff.new_subtitle = true;
 		audio.Play();
-		yield return new WaitForSeconds((float) (1.8f));
+		yield return new WaitForSeconds(1.8f);
 		musicplayer.PlayMissionComplete();
-		audio.clip = (AudioClip) (greatjob);
-		subtitle.text = (string) (Language.Get("SUBTITLES_PRAISE_GREATJOB"));
-		Stuff.new_subtitle = (bool) (true);
+		audio.clip = greatjob;
+		subtitle.text = Language.Get("SUBTITLES_PRAISE_GREATJOB");
+		Stuff.new_subtitle = true;
 		audio.Play();
-		yield return new WaitForSeconds((float) (1));
-		audio.clip = (AudioClip) (M_nowletsgetbackcamp);
-		subtitle.text = (string) (Language.Get("TUTORIAL_CAMP"));
-		Stuff.new_subtitle = (bool) (true);
+		yield return new WaitForSeconds(1);
+		audio.clip = M_nowletsgetbackcamp;
+		subtitle.text = Language.Get("TUTORIAL_CAMP");
+		Stuff.new_subtitle = true;
 		audio.Play();
 		// The starter gear is written to Stuff before the level load, so the map scene starts with
 		// it; the equip counts here are higher than the tutorial's 1 and 25.
@@ -677,7 +675,7 @@ public class Tutorial_Control_BZO : MonoBehaviour
 		Stuff.tech_slot_equipped[15] = (string) ("equ3");
 		Stuff.equip[5] = (int) (3);
 		Stuff.equip[25] = (int) (75);
-		yield return new WaitForSeconds((float) (3));
+		yield return new WaitForSeconds(3);
 		// After this load the component is destroyed with the scene, so any coroutine still
 		// waiting, such as Step_190, does not resume.
 		Application.LoadLevel("BZO_map");
@@ -690,17 +688,17 @@ public class Tutorial_Control_BZO : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator  Step_190()
 	{
-		yield return new WaitForSeconds((float) (3));
+		yield return new WaitForSeconds(3);
 		if(zombiecount.Tutorial_4thzombie_dead == false)
 		{
-			audio.clip = (AudioClip) (K_thatwasnotgood);
-			subtitle.text = (string) (Language.Get("SUBTITLES_FAILED_NOTGOOD"));
-			Stuff.new_subtitle = (bool) (true);
+			audio.clip = K_thatwasnotgood;
+			subtitle.text = Language.Get("SUBTITLES_FAILED_NOTGOOD");
+			Stuff.new_subtitle = true;
 			audio.Play();
-			yield return new WaitForSeconds((float) (2));
-			audio.clip = (AudioClip) (L_tryanothergrenade);
-			subtitle.text = (string) (Language.Get("TUTORIAL_TRYANOTHER"));
-			Stuff.new_subtitle = (bool) (true);
+			yield return new WaitForSeconds(2);
+			audio.clip = L_tryanothergrenade;
+			subtitle.text = Language.Get("TUTORIAL_TRYANOTHER");
+			Stuff.new_subtitle = true;
 			audio.Play();
 			Stuff.equip[5] = (int) (1);
 			Stuff.equip[25] = (int) (25);
