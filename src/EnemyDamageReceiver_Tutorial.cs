@@ -35,17 +35,17 @@ public class EnemyDamageReceiver_Tutorial : MonoBehaviour
 
 	public virtual void Awake()
 	{
-		zombie_impactReceiver = ((Component)((Component)this).transform.root).GetComponent(typeof(ImpactReceiver_zombie)) as ImpactReceiver_zombie;
+		zombie_impactReceiver = transform.root.GetComponent(typeof(ImpactReceiver_zombie)) as ImpactReceiver_zombie;
 		player_location = GameObject.Find("Player").transform;
 		// This object needs a BoxCollider, because the collider methods below use it without a
 		// null check.
-		capcollider = ((Component)this).GetComponent(typeof(BoxCollider)) as BoxCollider;
+		capcollider = GetComponent(typeof(BoxCollider)) as BoxCollider;
 	}
 
 	public virtual void Start()
 	{
 		// Dog and zombie zones both read Zombie_Brain_Tutorial; is_dog only changes knockback.
-		zombie_brain = ((Component)((Component)this).transform.root).GetComponent(typeof(Zombie_Brain_Tutorial)) as Zombie_Brain_Tutorial;
+		zombie_brain = transform.root.GetComponent(typeof(Zombie_Brain_Tutorial)) as Zombie_Brain_Tutorial;
 	}
 
 	public virtual void ApplyDamage(object[] Arr)
@@ -58,60 +58,57 @@ public class EnemyDamageReceiver_Tutorial : MonoBehaviour
         {
             from_melee_weapon = false;
         }
-        float num = default(float);
-		num = (float)Arr[0];
+        float damage = (float)Arr[0];
 		// In this version head zones take double damage, so 40 becomes 80, and no melee kill flag
 		// is set.
-		if ((bool)is_head)
+		if (is_head)
 		{
-			zombie_brain.hitpoints -= num * 2f;
+			zombie_brain.hitpoints -= damage * 2f;
 			zombie_brain.is_headshot = true;
 		}
 		else
 		{
-			zombie_brain.hitpoints -= num;
+			zombie_brain.hitpoints -= damage;
 			zombie_brain.is_headshot = false;
 		}
-		dir = ((Component)this).transform.root.position - player_location.position;
+		dir = transform.root.position - player_location.position;
 		// Dogs skip the weight division, so 50 damage pushes with 5 from range and 1.5 from melee.
-		if ((bool)is_dog)
+		if (is_dog)
 		{
-			if ((bool)from_melee_weapon)
+			if (from_melee_weapon)
 			{
-				zombie_impactReceiver.force = 0.03f * num;
+				zombie_impactReceiver.force = 0.03f * damage;
 			}
 			else
             {
-				zombie_impactReceiver.force = 0.1f * num;
+				zombie_impactReceiver.force = 0.1f * damage;
 			}
 		}
-		else if ((bool)from_melee_weapon)
+		else if (from_melee_weapon)
 		{
-			zombie_impactReceiver.force = 0.03f * (num / zombie_brain.weight);
+			zombie_impactReceiver.force = 0.03f * (damage / zombie_brain.weight);
 		}
 		else
 		{
-			zombie_impactReceiver.force = 0.1f * (num / zombie_brain.weight);
+			zombie_impactReceiver.force = 0.1f * (damage / zombie_brain.weight);
 		}
 		zombie_impactReceiver.AddImpactZombie(dir);
 	}
 
 	public virtual void ExplosionSource(object[] ExplodeArray)
 	{
-		float num = default(float);
-		Transform explosion_position = null;
-		num = (float)ExplodeArray[0];
-		explosion_position = (Transform)ExplodeArray[1];
+		float damage = (float)ExplodeArray[0];
+		Transform explosion_position = (Transform)ExplodeArray[1];
 		// Blasts above 200 flag the explosion and push the body; every blast deals full damage.
-		if (!(num <= 200f))
+		if (!(damage <= 200f))
 		{
 			zombie_brain.explosion = true;
 			zombie_brain.explosion_position = explosion_position;
-			dir = ((Component)this).transform.root.position - explosion_position.position;
-			zombie_impactReceiver.force = 0.1f * (num / zombie_brain.weight);
+			dir = transform.root.position - explosion_position.position;
+			zombie_impactReceiver.force = 0.1f * (damage / zombie_brain.weight);
 			zombie_impactReceiver.AddImpactZombie(dir);
 		}
-		zombie_brain.hitpoints -= num;
+		zombie_brain.hitpoints -= damage;
 		zombie_brain.is_headshot = false;
 	}
 
@@ -119,15 +116,15 @@ public class EnemyDamageReceiver_Tutorial : MonoBehaviour
 	{
 		if ((bool)deathEffect)
 		{
-			UnityEngine.Object.Instantiate(deathEffect, ((Component)this).transform.position, ((Component)this).transform.rotation);
+			UnityEngine.Object.Instantiate(deathEffect, transform.position, transform.rotation);
 		}
-		ParticleEmitter component = (ParticleEmitter)((Component)this).GetComponentInChildren(typeof(ParticleEmitter));
-		if ((bool)component)
+		ParticleEmitter emitter = (ParticleEmitter)GetComponentInChildren(typeof(ParticleEmitter));
+		if ((bool)emitter)
 		{
-			component.emit = false;
-			((Component)component).transform.parent = null;
+			emitter.emit = false;
+			emitter.transform.parent = null;
 		}
-		UnityEngine.Object.Destroy(((Component)((Component)this).transform.root).gameObject);
+		UnityEngine.Object.Destroy(transform.root.gameObject);
 	}
 
 	public virtual void ColliderOff()
@@ -135,18 +132,18 @@ public class EnemyDamageReceiver_Tutorial : MonoBehaviour
 		// Head zones keep their collider here; ColliderOffHeadshot disables it regardless.
 		if (!is_head)
 		{
-			((Collider)capcollider).enabled = false;
+			capcollider.enabled = false;
 		}
 	}
 
 	public virtual void ColliderOn()
     {
-		((Collider)capcollider).enabled = true;
+		capcollider.enabled = true;
     }
 
 	public virtual void ColliderOffHeadshot()
     {
-		((Collider)capcollider).enabled = false;
+		capcollider.enabled = false;
     }
 
 	public virtual void Main()

@@ -42,7 +42,7 @@ public class HitBox : MonoBehaviour
 
 	public virtual void Start()
 	{
-		damage_point = ((Component)this).transform;
+		damage_point = transform;
 	}
 
 	public virtual void Update()
@@ -56,9 +56,9 @@ public class HitBox : MonoBehaviour
 				// Pitch varies from 0.1 below to 0.05 above sound_pitch; at 1 that gives 0.9 to
 				// 1.05.
 				swing_sound_played = true;
-				((Component)this).audio.clip = weapon_swing;
-				((Component)this).audio.pitch = sound_pitch + UnityEngine.Random.Range(-0.1f, 0.05f);
-				((Component)this).audio.Play();
+				audio.clip = weapon_swing;
+				audio.pitch = sound_pitch + UnityEngine.Random.Range(-0.1f, 0.05f);
+				audio.Play();
 			}
 		}
 		else
@@ -71,7 +71,7 @@ public class HitBox : MonoBehaviour
 	public virtual void OnTriggerEnter(Collider collisionInfo)
 	{
 		// Hits count only while the swing clip is playing; isActive is not checked.
-		if (((Component)this).audio.isPlaying && (UnityEngine.Object)((Component)this).audio.clip == (UnityEngine.Object)weapon_swing)
+		if (audio.isPlaying && audio.clip == weapon_swing)
         {
             object[] array = new object[2]
             {
@@ -82,20 +82,19 @@ public class HitBox : MonoBehaviour
             // Damage goes as a boxed float, and true tells ApplyDamage this is a melee hit.
             array[1] = true;
 
-			hit_material = ((Component)((Component)collisionInfo).transform).tag;
+			hit_material = collisionInfo.transform.tag;
             // Touching the Player deals no damage but still closes the swing below.
             if (!(hit_material == "Player"))
             {
-                string text = hit_material;
-                if (!(text == "wood"))
+                if (!(hit_material == "wood"))
                 {
-                    if (!(text == "metal"))
+                    if (!(hit_material == "metal"))
                     {
                         // Only these two tags take damage; any tag not listed gets the concrete
                         // effect.
-                        if ((text == "SoldierHurt" || text == "Enemy"))
+                        if ((hit_material == "SoldierHurt" || hit_material == "Enemy"))
                         {
-							((Component)((Component)collisionInfo).transform).SendMessage("ApplyDamage", array, SendMessageOptions.DontRequireReceiver);
+							collisionInfo.transform.SendMessage("ApplyDamage", array, SendMessageOptions.DontRequireReceiver);
 							// Successive hits alternate between the two blood effects.
 							if (blood_hit_toggle)
 							{
@@ -126,7 +125,7 @@ public class HitBox : MonoBehaviour
             // Clearing hitBox lets Update reset swing_sound_played for the next swing.
             this.GunScript.hitBox = false;
 			isActive = false;
-			((Component)this).audio.loop = false;
+			audio.loop = false;
         }
 	}
 
