@@ -343,20 +343,20 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
             equ_equiplabel[o].text = Language.Get("MAP_SIDEBAR_EQUIP");
         }
         // Loadout Select Locks 
-        select_weapon2_UNLOCK = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 2") as GameObject;
-        select_weapon2_LOCK = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 2 LOCK") as GameObject;
-        select_equip2_UNLOCK = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip 2") as GameObject;
-        select_equip3_UNLOCK = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip 3") as GameObject;
-        select_equip3_LOCK = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip 3 LOCK") as GameObject;
-        select_equip4_UNLOCK = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip 4") as GameObject;
-        select_equip4_LOCK = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip 4 LOCK") as GameObject;
-        tech2_UNLOCK = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech 2") as GameObject;
-        tech3_UNLOCK = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech 3") as GameObject;
-        tech3_LOCK = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech 3 LOCK") as GameObject;
-        tech4_UNLOCK = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech 4") as GameObject;
-        tech4_LOCK = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech 4 LOCK") as GameObject;
-        tech5_UNLOCK = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech 5") as GameObject;
-        tech5_LOCK = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech 5 LOCK") as GameObject;
+        select_weapon2_UNLOCK = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 2");
+        select_weapon2_LOCK = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 2 LOCK");
+        select_equip2_UNLOCK = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip 2");
+        select_equip3_UNLOCK = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip 3");
+        select_equip3_LOCK = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip 3 LOCK");
+        select_equip4_UNLOCK = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip 4");
+        select_equip4_LOCK = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip 4 LOCK");
+        tech2_UNLOCK = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech 2");
+        tech3_UNLOCK = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech 3");
+        tech3_LOCK = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech 3 LOCK");
+        tech4_UNLOCK = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech 4");
+        tech4_LOCK = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech 4 LOCK");
+        tech5_UNLOCK = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech 5");
+        tech5_LOCK = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech 5 LOCK");
     }
 
     /// <summary>
@@ -372,14 +372,14 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
     {
         // These copies only mirror Stuff for viewing in the Inspector. The logic below reads Stuff
         // directly.
-        equipped_weapon1 = Stuff.weapons_equipped[0] as string;
-        equipped_weapon2 = Stuff.weapons_equipped[1] as string;
-        equipped_helmet = Stuff.helmet_equipped as string;
-        equipped_armor = Stuff.armor_equipped as string;
-        equipped_shoes = Stuff.shoes_equipped as string;
+        equipped_weapon1 = Stuff.weapons_equipped[0];
+        equipped_weapon2 = Stuff.weapons_equipped[1];
+        equipped_helmet = Stuff.helmet_equipped;
+        equipped_armor = Stuff.armor_equipped;
+        equipped_shoes = Stuff.shoes_equipped;
         Stuff_inventory_item_selected = Stuff.inventory_item_selected;
-        Stuff_inventory_item = Stuff.inventory_item as string;
-        Stuff_inventory_slot = Stuff.inventory_slot as string;
+        Stuff_inventory_item = Stuff.inventory_item;
+        Stuff_inventory_slot = Stuff.inventory_slot;
         // The screen state is rebuilt once each time the object is enabled. OnDisable clears the
         // flag so the next activation refreshes again.
         if (!loadout_checked)
@@ -425,7 +425,7 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
         }
         if (Stuff.inventory_button_clicked)
         {
-            string slot = Stuff.inventory_slot as string;
+            string slot = Stuff.inventory_slot;
             if (slot == "Select Weapon 1")
             {
                 inventory_window.SetActiveRecursively(true);
@@ -693,11 +693,11 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
         // characters long, or Substring throws.
         if (Stuff.inventory_item_selected && Stuff.inventory_item != null)
         {
-            if ((((Stuff.inventory_item as string)).Substring(0, 3)) == "gun")
+            if ((Stuff.inventory_item.Substring(0, 3)) == "gun")
             {
                 // The inventory item is "gun" followed by the numeric ID, for example "gun12"
                 // gives 12. int.Parse throws if the suffix is not a number.
-                gun_ID = int.Parse(((Stuff.inventory_item as string)).Substring(3));
+                gun_ID = int.Parse(Stuff.inventory_item.Substring(3));
                 Stuff.selected_item = Stuff.inventory_item;
                 // An owned gun has one of these six item_list states, and its items_check suffix
                 // (from character 3 on) must equal gun_ID * 87. For example, gun 5 needs a suffix
@@ -720,11 +720,11 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                     }
                     if (Stuff.inventory_slot != null)
                     {
-                        ((UISprite)GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot) + "/Image").GetComponent(typeof(UISprite))).spriteName = ("gun" + gun_ID) as string;
+                        ((UISprite)GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot) + "/Image").GetComponent(typeof(UISprite))).spriteName = "gun" + gun_ID;
                         // The slot icon is shown at 70% of the item's sprite size from itemDB.
-                        GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot) + "/Image").transform.localScale = ((Vector2)itemDB.spriteSize[(int)gun_ID]*0.7f);
+                        GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot) + "/Image").transform.localScale = itemDB.spriteSize[gun_ID]*0.7f;
                         ((UISprite)GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot) + "/Image").GetComponent(typeof(UISprite))).color = new Color32(255, 255, 255, 255);
-                        Loadout((Stuff.selected_item as string));
+                        Loadout(Stuff.selected_item);
                     }
                 }
                 else
@@ -734,10 +734,10 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                 }
                 Debug.Log("Gun equipped finished");
             }
-            if ((((Stuff.inventory_item as string)).Substring(0, 3)) == "arm" || ((((Stuff.inventory_item as string)).Substring(0, 3)) == "hel" || (((Stuff.inventory_item as string)).Substring(0, 3)) == "sho"))
+            if ((Stuff.inventory_item.Substring(0, 3)) == "arm" || ((Stuff.inventory_item.Substring(0, 3)) == "hel" || (Stuff.inventory_item.Substring(0, 3)) == "sho"))
             {
-                armor_category = ((Stuff.inventory_item as string)).Substring(0, 3) as string;
-                object_ID = int.Parse(((Stuff.inventory_item as string)).Substring(3));
+                armor_category = Stuff.inventory_item.Substring(0, 3);
+                object_ID = int.Parse(Stuff.inventory_item.Substring(3));
                 string category = armor_category;
                 if (category == "arm")
                 {
@@ -773,21 +773,21 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                         // The scale and offset here must match what CheckForLoadout applies to the
                         // same slot, or the icon jumps when the screen is reopened: armour 0.6 at
                         // y 50, helmets 0.5 at y 15, shoes 0.6 at y -10.
-                        picture_scale = ((Vector2)itemDB.spriteSize[(int)(int.Parse(((Stuff.inventory_item as string)).Substring(3)) + 35)]*0.6f);
+                        picture_scale = itemDB.spriteSize[int.Parse(Stuff.inventory_item.Substring(3)) + 35]*0.6f;
                         picture_trans = new Vector2(0, 50);
                     }
                     else
                     {
                         if (armor_category == "hel")
                         {
-                            picture_scale = ((Vector2)itemDB.spriteSize[(int)(int.Parse(((Stuff.inventory_item as string)).Substring(3)) + 48)]*0.5f);
+                            picture_scale = itemDB.spriteSize[int.Parse(Stuff.inventory_item.Substring(3)) + 48]*0.5f;
                             picture_trans = new Vector2(0, 15);
                         }
                         else
                         {
                             if (armor_category == "sho")
                             {
-                                picture_scale = ((Vector2)itemDB.spriteSize[(int)(int.Parse(((Stuff.inventory_item as string)).Substring(3)) + 61)]*0.6f);
+                                picture_scale = itemDB.spriteSize[int.Parse(Stuff.inventory_item.Substring(3)) + 61]*0.6f;
                                 picture_trans = new Vector2(0, (-10));
                             }
                             else
@@ -798,11 +798,11 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                     }
                     if (Stuff.inventory_slot != null && picture_scale != null)
                     {
-                        ((UISprite)GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot) + "/Image").GetComponent(typeof(UISprite))).spriteName = Stuff.inventory_item as string;
+                        ((UISprite)GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot) + "/Image").GetComponent(typeof(UISprite))).spriteName = Stuff.inventory_item;
                         ((UISprite)GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot) + "/Image").GetComponent(typeof(UISprite))).color = new Color32(255, 255, 255, 255);
                         GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot) + "/Image").transform.localScale = picture_scale;
                         GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot) + "/Image").transform.localPosition = picture_trans;
-                        Loadout((Stuff.selected_item as string));
+                        Loadout(Stuff.selected_item);
                     }
                 }
                 else
@@ -811,7 +811,7 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                 }
                 Debug.Log("Armor, helmets, shoes equipped finished");
             }
-            if ((Stuff.inventory_item as string) == "pow7")
+            if (Stuff.inventory_item == "pow7")
             {
                 Stuff.store_category = "powerup";
                 // Non-stop (pow7) counts as owned when equip[41] is 48 and both item 74 codes
@@ -829,10 +829,10 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                     star_position = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select NonStop").transform;
                 }
             }
-            if ((((((Stuff.inventory_item as string)).Substring(0, 3)) == "pow" && (Stuff.inventory_item as string) != "pow7")))
+            if ((((Stuff.inventory_item.Substring(0, 3)) == "pow" && Stuff.inventory_item != "pow7")))
             {
                 Stuff.store_category = "powerup";
-                pow_ID = int.Parse(((Stuff.inventory_item as string)).Substring(3));
+                pow_ID = int.Parse(Stuff.inventory_item.Substring(3));
                 Stuff.selected_item = Stuff.inventory_item;
                 // A power-up is usable when its count equip[pow_ID+14] is positive and its paired
                 // value equip[pow_ID+34] equals (pow_ID+34) * count. For example, 3 of pow2 need
@@ -899,15 +899,15 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                         GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot) + "/Image").transform.localScale = new Vector2(picture_scale.x, picture_scale.y);
                         GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot) + "/Image").transform.localPosition = new Vector2(-18, 0);
                         GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot) + "/Powerup").transform.localScale = new Vector3(1, 1, 1);
-                        Loadout((Stuff.selected_item as string));
+                        Loadout(Stuff.selected_item);
                     }
                 }
                 Debug.Log("Power-Ups equipped finished");
             }
-            if ((((Stuff.inventory_item as string)).Substring(0, 3)) == "equ")
+            if ((Stuff.inventory_item.Substring(0, 3)) == "equ")
             {
                 Stuff.store_category = "equipment";
-                equ_ID = int.Parse(((Stuff.inventory_item as string)).Substring(3));
+                equ_ID = int.Parse(Stuff.inventory_item.Substring(3));
                 Stuff.selected_item = Stuff.inventory_item;
                 // Equipment uses the same count/pair rule with offsets 2 and 22. For example, 2 of
                 // equ3 need equip[5] = 2 and equip[25] = 50. Unlike power-ups, equipping does not
@@ -956,16 +956,16 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                     }
                     // Equipment sprite sizes start after item 74, so equ1 is entry 75. The icon is
                     // shown at one third of that size.
-                    picture_scale = ((Vector2)itemDB.spriteSize[(int)(equ_sprite + 74)]*0.33f);
+                    picture_scale = itemDB.spriteSize[equ_sprite + 74]*0.33f;
                     picture_trans = ((Vector2)new Vector3(-20, 0, -10F));
                     if (Stuff.inventory_slot != null && picture_scale != null)
                     {
-                        ((UISprite)GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot) + "/Image").GetComponent(typeof(UISprite))).spriteName = Stuff.inventory_item as string;
+                        ((UISprite)GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot) + "/Image").GetComponent(typeof(UISprite))).spriteName = Stuff.inventory_item;
                         GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot) + "/Image").transform.localScale = picture_scale;
                         GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot) + "/Image").transform.localPosition = picture_trans;
                         ((UILabel)GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot) + "/Label").GetComponent(typeof(UILabel))).text = ("x " + Stuff.equip[(int)(equ_ID + 2)]) as string;
                         ((UILabel)GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot) + "/Label").GetComponent(typeof(UILabel))).color = new Color32(255, 255, 255, 255);
-                        Loadout((Stuff.selected_item as string));
+                        Loadout(Stuff.selected_item);
                     }
                 }
                 Debug.Log("Equipment(equ) equipped finished");
@@ -992,7 +992,7 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                     Stuff.weapons_equipped[1] = "000";
                     ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 2/Image").GetComponent(typeof(UISprite))).spriteName = "gun1";
                     ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 2/Image").GetComponent(typeof(UISprite))).color = new Color32(0, 0, 0, 50);
-                    GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 2/Image").transform.localScale = ((Vector2)itemDB.spriteSize[1]*0.5f);
+                    GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 2/Image").transform.localScale = itemDB.spriteSize[1]*0.5f;
                     GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 2/Image").transform.localPosition = new Vector3(0, 0, -10F);
                     Vector3 weapon2_angles = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 2/Image").transform.localEulerAngles;
                     weapon2_angles.z = 0;
@@ -1004,7 +1004,7 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                     Stuff.weapons_equipped[0] = "000";
                     ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 1/Image").GetComponent(typeof(UISprite))).spriteName = "gun1";
                     ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 1/Image").GetComponent(typeof(UISprite))).color = new Color32(0, 0, 0, 50);
-                    GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 1/Image").transform.localScale = ((Vector2)itemDB.spriteSize[1]*0.5f);
+                    GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 1/Image").transform.localScale = itemDB.spriteSize[1]*0.5f;
                     GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 1/Image").transform.localPosition = new Vector3(0, 0, -10F);
                     Vector3 weapon1_angles = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 1/Image").transform.localEulerAngles;
                     weapon1_angles.z = 0;
@@ -1017,7 +1017,7 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
             // empty. skip_check keeps its last value when the current slot is not an equip slot.
             for (int p = 1; p < 5; p++)
             {
-                string slot_name = Stuff.inventory_slot as string;
+                string slot_name = Stuff.inventory_slot;
                 if (slot_name == "Select Equip 1")
                 {
                     skip_check = 1;
@@ -1046,7 +1046,7 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                 if (p != skip_check)
                 {
                     Debug.Log(("equ_check " + p) + " started");
-                    if ((Stuff.tech_slot_equipped[(int)(skip_check + 13)] as string) == (Stuff.tech_slot_equipped[(int)(p + 13)] as string))
+                    if (Stuff.tech_slot_equipped[skip_check + 13] == Stuff.tech_slot_equipped[p + 13])
                     {
                         // Each equip slot's reset value is the shared prefix followed by its own
                         // number. Because these values differ per slot, empty slots never count as
@@ -1086,7 +1086,7 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
     /// </summary>
     public virtual void Loadout(string item)
     {
-        string slot = Stuff.inventory_slot as string;
+        string slot = Stuff.inventory_slot;
         if (slot == "Select Weapon 1")
         {
             Stuff.weapons_equipped[0] = item;
@@ -1265,7 +1265,7 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
             }
             else
             {
-                if (Stuff.player_level >= itemDB.lvl_unlock[(int)(k + 35)])
+                if (Stuff.player_level >= itemDB.lvl_unlock[k + 35])
                 {
                     armorbutton_label[k].text = Language.Get("STORE_BUY");
                     armor_padlock[k].SetActiveRecursively(false);
@@ -1291,7 +1291,7 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
             }
             else
             {
-                if (Stuff.player_level >= itemDB.lvl_unlock[(int)(l + 48)])
+                if (Stuff.player_level >= itemDB.lvl_unlock[l + 48])
                 {
                     helmetbutton_label[l].text = Language.Get("STORE_BUY");
                     helmet_padlock[l].SetActiveRecursively(false);
@@ -1317,7 +1317,7 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
             }
             else
             {
-                if (Stuff.player_level >= itemDB.lvl_unlock[(int)(m + 61)])
+                if (Stuff.player_level >= itemDB.lvl_unlock[m + 61])
                 {
                     shoesbutton_label[m].text = Language.Get("STORE_BUY");
                     shoes_padlock[m].SetActiveRecursively(false);
@@ -1442,10 +1442,10 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
         {
             // Each weapon entry must be at least three characters long. "000" and other non-gun
             // values give 0, which draws the faded gun1 placeholder.
-            if ((((Stuff.weapons_equipped[k] as string)).Substring(0, 3)) == "gun")
+            if ((Stuff.weapons_equipped[k].Substring(0, 3)) == "gun")
             {
-                hold_gun = int.Parse(((Stuff.weapons_equipped[k] as string)).Substring(3));
-                picture_scale = ((Vector2)itemDB.spriteSize[(int)hold_gun]);
+                hold_gun = int.Parse(Stuff.weapons_equipped[k].Substring(3));
+                picture_scale = itemDB.spriteSize[hold_gun];
             }
             else
             {
@@ -1454,31 +1454,31 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
             // An empty slot (0) counts as below melee_ID, so its placeholder is upright.
             if (hold_gun < melee_ID)
             {
-                Vector3 weapon_angles = GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon " + (int)(k + 1)) + "/Image").transform.localEulerAngles;
+                Vector3 weapon_angles = GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon " + (k + 1)) + "/Image").transform.localEulerAngles;
                 weapon_angles.z = 0;
-                GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon " + (int)(k + 1)) + "/Image").transform.localEulerAngles = weapon_angles;
+                GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon " + (k + 1)) + "/Image").transform.localEulerAngles = weapon_angles;
             }
             else
             {
-                Vector3 weapon_angles = GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon " + (int)(k + 1)) + "/Image").transform.localEulerAngles;
+                Vector3 weapon_angles = GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon " + (k + 1)) + "/Image").transform.localEulerAngles;
                 weapon_angles.z = -14;
-                GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon " + (int)(k + 1)) + "/Image").transform.localEulerAngles = weapon_angles;
+                GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon " + (k + 1)) + "/Image").transform.localEulerAngles = weapon_angles;
             }
             if (hold_gun != 0)
             {
-                ((UISprite)GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon " + (int)(k + 1)) + "/Image").GetComponent(typeof(UISprite))).spriteName = ("gun" + hold_gun) as string;
-                ((UISprite)GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon " + (int)(k + 1)) + "/Image").GetComponent(typeof(UISprite))).color = new Color32(255, 255, 255, 255);
-                GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon " + (int)(k + 1)) + "/Image").transform.localScale = ((Vector2)itemDB.spriteSize[(int)hold_gun]*0.7f);
+                ((UISprite)GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon " + (k + 1)) + "/Image").GetComponent(typeof(UISprite))).spriteName = "gun" + hold_gun;
+                ((UISprite)GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon " + (k + 1)) + "/Image").GetComponent(typeof(UISprite))).color = new Color32(255, 255, 255, 255);
+                GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon " + (k + 1)) + "/Image").transform.localScale = itemDB.spriteSize[hold_gun]*0.7f;
             }
             else
             {
-                ((UISprite)GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon " + (int)(k + 1)) + "/Image").GetComponent(typeof(UISprite))).spriteName = "gun1";
-                ((UISprite)GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon " + (int)(k + 1)) + "/Image").GetComponent(typeof(UISprite))).color = new Color32(0, 0, 0, 50);
-                GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon " + (int)(k + 1)) + "/Image").transform.localScale = ((Vector2)itemDB.spriteSize[1]*0.5f);
+                ((UISprite)GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon " + (k + 1)) + "/Image").GetComponent(typeof(UISprite))).spriteName = "gun1";
+                ((UISprite)GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon " + (k + 1)) + "/Image").GetComponent(typeof(UISprite))).color = new Color32(0, 0, 0, 50);
+                GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon " + (k + 1)) + "/Image").transform.localScale = itemDB.spriteSize[1]*0.5f;
             }
         }
         int hold_arm = 0;
-        string armor = Stuff.armor_equipped as string;
+        string armor = Stuff.armor_equipped;
         if (armor == "arm1")
         {
             hold_arm = 1;
@@ -1513,22 +1513,22 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
         // A value of "0" or anything five or more characters long counts as empty. That also
         // catches the placeholder strings. The empty state shows a faded arm3 at 0.4 of item 38's
         // size.
-        if (Stuff.armor_equipped != "0" && ((Stuff.armor_equipped as string)).Length < 5)
+        if (Stuff.armor_equipped != "0" && Stuff.armor_equipped.Length < 5)
         {
-            ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Armor/Image").GetComponent(typeof(UISprite))).spriteName = ("arm" + hold_arm) as string;
+            ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Armor/Image").GetComponent(typeof(UISprite))).spriteName = "arm" + hold_arm;
             ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Armor/Image").GetComponent(typeof(UISprite))).color = new Color32(255, 255, 255, 255);
-            GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Armor/Image").transform.localScale = ((Vector2)itemDB.spriteSize[(int)(hold_arm + 35)]*0.6f);
+            GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Armor/Image").transform.localScale = itemDB.spriteSize[hold_arm + 35]*0.6f;
             GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Armor/Image").transform.localPosition = new Vector2(0, 50);
         }
         else
         {
             ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Armor/Image").GetComponent(typeof(UISprite))).spriteName = "arm3";
             ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Armor/Image").GetComponent(typeof(UISprite))).color = new Color32(0, 0, 0, 50);
-            GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Armor/Image").transform.localScale = ((Vector2)itemDB.spriteSize[38]*0.4f);
+            GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Armor/Image").transform.localScale = itemDB.spriteSize[38]*0.4f;
             GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Armor/Image").transform.localPosition = new Vector2(0, 50);
         }
         int hold_helmet = 0;
-        string helmet = Stuff.helmet_equipped as string;
+        string helmet = Stuff.helmet_equipped;
         if (helmet == "hel1")
         {
             hold_helmet = 1;
@@ -1556,22 +1556,22 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
         }
         // This uses the same empty rule as armour. The placeholder is a faded hel1 sized from item
         // 49.
-        if (Stuff.helmet_equipped != "0" && ((Stuff.helmet_equipped as string)).Length < 5)
+        if (Stuff.helmet_equipped != "0" && Stuff.helmet_equipped.Length < 5)
         {
-            ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Helmet/Image").GetComponent(typeof(UISprite))).spriteName = ("hel" + hold_helmet) as string;
+            ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Helmet/Image").GetComponent(typeof(UISprite))).spriteName = "hel" + hold_helmet;
             ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Helmet/Image").GetComponent(typeof(UISprite))).color = new Color32(255, 255, 255, 255);
-            GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Helmet/Image").transform.localScale = ((Vector2)itemDB.spriteSize[(int)(hold_helmet + 48)]*0.5f);
+            GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Helmet/Image").transform.localScale = itemDB.spriteSize[hold_helmet + 48]*0.5f;
             GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Helmet/Image").transform.localPosition = new Vector2(0, 15);
         }
         else
         {
             ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Helmet/Image").GetComponent(typeof(UISprite))).spriteName = "hel1";
             ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Helmet/Image").GetComponent(typeof(UISprite))).color = new Color32(0, 0, 0, 50);
-            GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Helmet/Image").transform.localScale = ((Vector2)itemDB.spriteSize[49]*0.3f);
+            GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Helmet/Image").transform.localScale = itemDB.spriteSize[49]*0.3f;
             GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Helmet/Image").transform.localPosition = new Vector2(0, 15);
         }
         int hold_shoes = 0;
-        string shoes = Stuff.shoes_equipped as string;
+        string shoes = Stuff.shoes_equipped;
         if (shoes == "sho1")
         {
             hold_shoes = 1;
@@ -1599,80 +1599,80 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
         }
         // This uses the same empty rule as armour. The placeholder is a faded sho3 sized from item
         // 64.
-        if (Stuff.shoes_equipped != "0" && ((Stuff.shoes_equipped as string)).Length < 5)
+        if (Stuff.shoes_equipped != "0" && Stuff.shoes_equipped.Length < 5)
         {
-            ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Shoes/Image").GetComponent(typeof(UISprite))).spriteName = ("sho" + hold_shoes) as string;
+            ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Shoes/Image").GetComponent(typeof(UISprite))).spriteName = "sho" + hold_shoes;
             ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Shoes/Image").GetComponent(typeof(UISprite))).color = new Color32(255, 255, 255, 255);
-            GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Shoes/Image").transform.localScale = ((Vector2)itemDB.spriteSize[(int)(hold_shoes + 61)]*0.6f);
+            GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Shoes/Image").transform.localScale = itemDB.spriteSize[hold_shoes + 61]*0.6f;
             GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Shoes/Image").transform.localPosition = new Vector2(0, (-10));
         }
         else
         {
             ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Shoes/Image").GetComponent(typeof(UISprite))).spriteName = "sho3";
             ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Shoes/Image").GetComponent(typeof(UISprite))).color = new Color32(0, 0, 0, 50);
-            GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Shoes/Image").transform.localScale = ((Vector2)itemDB.spriteSize[64]*0.4f);
+            GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Shoes/Image").transform.localScale = itemDB.spriteSize[64]*0.4f;
             GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Shoes/Image").transform.localPosition = new Vector2(0, (-10));
         }
         // Only tech slots 0 to 4 are drawn. Any value other than pow1 to pow6, including the
         // placeholders, shows a faded lightning icon with the Powerup overlay collapsed.
         for (int l = 0; l < 5; l++)
         {
-            string tech_item = Stuff.tech_slot_equipped[l] as string;
+            string tech_item = Stuff.tech_slot_equipped[l];
             if (tech_item == "pow1")
             {
-                ((UISprite)GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (int)(l + 1)) + "/Image").GetComponent(typeof(UISprite))).spriteName = "health";
-                GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (int)(l + 1)) + "/Image").transform.localScale = new Vector2(83, 71);
-                GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (int)(l + 1)) + "/Powerup").transform.localScale = new Vector3(1, 1, 1);
+                ((UISprite)GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1)) + "/Image").GetComponent(typeof(UISprite))).spriteName = "health";
+                GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1)) + "/Image").transform.localScale = new Vector2(83, 71);
+                GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1)) + "/Powerup").transform.localScale = new Vector3(1, 1, 1);
             }
             else
             {
                 if (tech_item == "pow2")
                 {
-                    ((UISprite)GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (int)(l + 1)) + "/Image").GetComponent(typeof(UISprite))).spriteName = "explosion";
-                    GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (int)(l + 1)) + "/Image").transform.localScale = new Vector2(100, 71);
-                    GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (int)(l + 1)) + "/Powerup").transform.localScale = new Vector3(1, 1, 1);
+                    ((UISprite)GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1)) + "/Image").GetComponent(typeof(UISprite))).spriteName = "explosion";
+                    GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1)) + "/Image").transform.localScale = new Vector2(100, 71);
+                    GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1)) + "/Powerup").transform.localScale = new Vector3(1, 1, 1);
                 }
                 else
                 {
                     if (tech_item == "pow3")
                     {
-                        ((UISprite)GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (int)(l + 1)) + "/Image").GetComponent(typeof(UISprite))).spriteName = "speed";
-                        GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (int)(l + 1)) + "/Image").transform.localScale = new Vector2(85, 71);
-                        GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (int)(l + 1)) + "/Powerup").transform.localScale = new Vector3(1, 1, 1);
+                        ((UISprite)GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1)) + "/Image").GetComponent(typeof(UISprite))).spriteName = "speed";
+                        GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1)) + "/Image").transform.localScale = new Vector2(85, 71);
+                        GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1)) + "/Powerup").transform.localScale = new Vector3(1, 1, 1);
                     }
                     else
                     {
                         if (tech_item == "pow4")
                         {
-                            ((UISprite)GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (int)(l + 1)) + "/Image").GetComponent(typeof(UISprite))).spriteName = "firerate";
-                            GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (int)(l + 1)) + "/Image").transform.localScale = new Vector2(91, 60);
-                            GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (int)(l + 1)) + "/Powerup").transform.localScale = new Vector3(1, 1, 1);
+                            ((UISprite)GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1)) + "/Image").GetComponent(typeof(UISprite))).spriteName = "firerate";
+                            GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1)) + "/Image").transform.localScale = new Vector2(91, 60);
+                            GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1)) + "/Powerup").transform.localScale = new Vector3(1, 1, 1);
                         }
                         else
                         {
                             if (tech_item == "pow5")
                             {
-                                ((UISprite)GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (int)(l + 1)) + "/Image").GetComponent(typeof(UISprite))).spriteName = "money_icon_B";
-                                GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (int)(l + 1)) + "/Image").transform.localScale = new Vector2(104, 71);
-                                GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (int)(l + 1)) + "/Powerup").transform.localScale = new Vector3(1, 1, 1);
+                                ((UISprite)GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1)) + "/Image").GetComponent(typeof(UISprite))).spriteName = "money_icon_B";
+                                GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1)) + "/Image").transform.localScale = new Vector2(104, 71);
+                                GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1)) + "/Powerup").transform.localScale = new Vector3(1, 1, 1);
                             }
                             else
                             {
                                 if (tech_item == "pow6")
                                 {
-                                    ((UISprite)GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (int)(l + 1)) + "/Image").GetComponent(typeof(UISprite))).spriteName = "xp";
-                                    GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (int)(l + 1)) + "/Image").transform.localScale = new Vector2(95, 60);
-                                    GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (int)(l + 1)) + "/Powerup").transform.localScale = new Vector3(1, 1, 1);
+                                    ((UISprite)GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1)) + "/Image").GetComponent(typeof(UISprite))).spriteName = "xp";
+                                    GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1)) + "/Image").transform.localScale = new Vector2(95, 60);
+                                    GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1)) + "/Powerup").transform.localScale = new Vector3(1, 1, 1);
                                 }
                                 else
                                 {
                                     // Only the empty case sets a position. An icon shown after it
                                     // keeps this offset until Update repositions it.
-                                    GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (int)(l + 1)) + "/Image").transform.localScale = new Vector2(27, 70);
-                                    GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (int)(l + 1)) + "/Image").transform.localPosition = new Vector3(0, 10, -2);
-                                    ((UISprite)GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (int)(l + 1)) + "/Image").GetComponent(typeof(UISprite))).spriteName = "lightning";
-                                    ((UISprite)GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (int)(l + 1)) + "/Image").GetComponent(typeof(UISprite))).color = new Color32(0, 0, 0, 100);
-                                    GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (int)(l + 1)) + "/Powerup").transform.localScale = new Vector2(0, 0);
+                                    GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1)) + "/Image").transform.localScale = new Vector2(27, 70);
+                                    GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1)) + "/Image").transform.localPosition = new Vector3(0, 10, -2);
+                                    ((UISprite)GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1)) + "/Image").GetComponent(typeof(UISprite))).spriteName = "lightning";
+                                    ((UISprite)GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1)) + "/Image").GetComponent(typeof(UISprite))).color = new Color32(0, 0, 0, 100);
+                                    GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1)) + "/Powerup").transform.localScale = new Vector2(0, 0);
                                 }
                             }
                         }
@@ -1682,7 +1682,7 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
         }
         for (int m = 0; m < 4; m++)
         {
-            string equ_item = Stuff.tech_slot_equipped[(int)(m + 14)] as string;
+            string equ_item = Stuff.tech_slot_equipped[m + 14];
             if (equ_item == "equ1")
             {
                 equ_sprite = 1;
@@ -1734,21 +1734,21 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
             }
             else
             {
-                picture_scale = ((Vector2)itemDB.spriteSize[(int)(equ_sprite + 74)]*0.33f);
+                picture_scale = itemDB.spriteSize[equ_sprite + 74]*0.33f;
             }
             picture_trans = ((Vector2)new Vector3(-20, 0, -10F));
-            ((UISprite)GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip " + (int)(m + 1)) + "/Image").GetComponent(typeof(UISprite))).spriteName = ("equ" + equ_sprite) as string;
-            GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip " + (int)(m + 1)) + "/Image").transform.localScale = picture_scale;
-            GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip " + (int)(m + 1)) + "/Image").transform.localPosition = picture_trans;
+            ((UISprite)GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip " + (m + 1)) + "/Image").GetComponent(typeof(UISprite))).spriteName = "equ" + equ_sprite;
+            GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip " + (m + 1)) + "/Image").transform.localScale = picture_scale;
+            GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip " + (m + 1)) + "/Image").transform.localPosition = picture_trans;
             if (picture_scale != new Vector2(0, 0))
             {
                 ((UILabel)GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip " + (int)(m + 1)) + "/Label").GetComponent(typeof(UILabel))).text = ("x " + Stuff.equip[(int)(equ_sprite + 2)]) as string;
-                ((UILabel)GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip " + (int)(m + 1)) + "/Label").GetComponent(typeof(UILabel))).color = new Color32(255, 255, 255, 255);
+                ((UILabel)GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip " + (m + 1)) + "/Label").GetComponent(typeof(UILabel))).color = new Color32(255, 255, 255, 255);
             }
             else
             {
-                ((UILabel)GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip " + (int)(m + 1)) + "/Label").GetComponent(typeof(UILabel))).text = "x 0";
-                ((UILabel)GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip " + (int)(m + 1)) + "/Label").GetComponent(typeof(UILabel))).color = new Color32(0, 0, 0, 200);
+                ((UILabel)GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip " + (m + 1)) + "/Label").GetComponent(typeof(UILabel))).text = "x 0";
+                ((UILabel)GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip " + (m + 1)) + "/Label").GetComponent(typeof(UILabel))).color = new Color32(0, 0, 0, 200);
             }
         }
         // A slot is shown unlocked only when its locked_slots entry holds its exact expected code.
@@ -1840,7 +1840,7 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
         star_position = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot).transform;
         // The cash buy dialog is only for regular items the player's level has reached. Anything
         // else, including every ID of 75 or more, falls through to the unlock dialog.
-        if (item_ID < 75 && Stuff.player_level >= itemDB.lvl_unlock[(int)item_ID])
+        if (item_ID < 75 && Stuff.player_level >= itemDB.lvl_unlock[item_ID])
         {
             buy_screen.SetActiveRecursively(true);
             // The dialog opens only when both stored price fields agree. The cash price is
@@ -1854,7 +1854,7 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                 // of this is integer division, so remainders are dropped.
                 if (Stuff.item_bin - 34765 <= (Stuff.mg_bin_array[4]/9 - 1283) && Stuff.item_aws/3 - 7546 <= (Stuff.mg_bin_array[5] - 15987)/7)
                 {
-                    buy_screen_text.text = (Language.Get("STORE_BUY") + "  " + itemDB.name[(int)item_ID]) as string;
+                    buy_screen_text.text = Language.Get("STORE_BUY") + "  " + itemDB.name[item_ID];
                     // The displayed price is rebuilt from item_bin, not taken from Stuff.price.
                     buy_screen_price.text = Stuff.item_bin - 34765 + string.Empty;
                     button_buy_yes.SetActiveRecursively(true);
@@ -1890,11 +1890,11 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                     // plain purchase, so the label says buy instead.
                     if (item_ID < 75)
                     {
-                        unlock_screen_text.text = (Language.Get("STORE_UNLOCK") + "  " + itemDB.name[(int)item_ID]) as string;
+                        unlock_screen_text.text = Language.Get("STORE_UNLOCK") + "  " + itemDB.name[item_ID];
                     }
                     else
                     {
-                        unlock_screen_text.text = (Language.Get("STORE_BUY") + "  " + itemDB.name[(int)item_ID]) as string;
+                        unlock_screen_text.text = Language.Get("STORE_BUY") + "  " + itemDB.name[item_ID];
                     }
                     unlock_screen_price.text = Stuff.item_lux/7 - 1188 + string.Empty;
                     button_unlock_yes.SetActiveRecursively(true);
@@ -1928,7 +1928,7 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
         // them, and slot_type stays null in the label.
         string slot_type = null;
         Stuff.selected_item = slot_ID;
-        string locked_slot = slot_ID as string;
+        string locked_slot = slot_ID;
         if (locked_slot == "Select Equip 3 LOCK")
         {
             // These values decode to a price of 30 on both sides. 8526/7 = 1218, and 1218 - 1188 =
@@ -1997,7 +1997,7 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
         {
             if (Stuff.item_lux/7 - 1188 <= (Stuff.mg_bin_array[7]/6 - 1457) && Stuff.item_na/3 - 2363 <= (Stuff.mg_bin_array[10] - 2763)/13)
             {
-                unlock_screen_text.text = (Language.Get("STORE_UNLOCK") + "  " + slot_type) as string;
+                unlock_screen_text.text = Language.Get("STORE_UNLOCK") + "  " + slot_type;
                 unlock_screen_price.text = Stuff.item_lux/7 - 1188 + string.Empty;
                 button_unlock_yes.SetActiveRecursively(true);
                 button_unlock_no.SetActiveRecursively(true);
