@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 /// <summary>
@@ -59,7 +58,7 @@ public class LevelUp_Control : MonoBehaviour
     {
         // Title is the localised level label, a space, then the level, e.g. level 7 gives the
         // label followed by " 7".
-        levelup_title.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(Language.Get("MAP_TOP_LEVEL"), " "), Stuff.player_level);
+        levelup_title.text = Language.Get("MAP_TOP_LEVEL") + " " + Stuff.player_level;
         int newPricingLevel;
         int oldPricingLevel;
         // The two tables agree for levels 1 to 4 and differ from level 5 on, so an unlock change
@@ -358,20 +357,20 @@ public class LevelUp_Control : MonoBehaviour
             if (levelup_array[1] >= 36 && levelup_array[1] < 49)
             {
                 // 36 - 35 = 1, so the first armour id gives "arm1".
-                button1_sprite.spriteName = RuntimeServices.op_Addition("arm", levelup_array[1] - 35);
+                button1_sprite.spriteName = "arm" + (levelup_array[1] - 35);
                 ResizeSprite("button1", button1_sprite.spriteName);
             }
 
             if (levelup_array[1] >= 49 && levelup_array[1] < 62)
             {
                 // e.g. 49 - 48 = 1 gives "hel1".
-                button1_sprite.spriteName = RuntimeServices.op_Addition("hel", levelup_array[1] - 48);
+                button1_sprite.spriteName = "hel" + (levelup_array[1] - 48);
                 ResizeSprite("button1", button1_sprite.spriteName);
             }
 
             if (levelup_array[1] >= 62 && levelup_array[1] < 75)
             {
-                button1_sprite.spriteName = RuntimeServices.op_Addition("sho", levelup_array[1] - 61);
+                button1_sprite.spriteName = "sho" + (levelup_array[1] - 61);
                 ResizeSprite("button1", button1_sprite.spriteName);
             }
         }
@@ -387,19 +386,19 @@ public class LevelUp_Control : MonoBehaviour
 
             if (levelup_array[2] >= 36 && levelup_array[2] < 49)
             {
-                button2_sprite.spriteName = RuntimeServices.op_Addition("arm", levelup_array[2] - 35);
+                button2_sprite.spriteName = "arm" + (levelup_array[2] - 35);
                 ResizeSprite("button2", button2_sprite.spriteName);
             }
 
             if (levelup_array[2] >= 49 && levelup_array[2] < 62)
             {
-                button2_sprite.spriteName = RuntimeServices.op_Addition("hel", levelup_array[2] - 48);
+                button2_sprite.spriteName = "hel" + (levelup_array[2] - 48);
                 ResizeSprite("button2", button2_sprite.spriteName);
             }
 
             if (levelup_array[2] >= 62 && levelup_array[2] < 75)
             {
-                button2_sprite.spriteName = RuntimeServices.op_Addition("sho", levelup_array[2] - 61);
+                button2_sprite.spriteName = "sho" + (levelup_array[2] - 61);
                 ResizeSprite("button2", button2_sprite.spriteName);
             }
         }
@@ -415,19 +414,19 @@ public class LevelUp_Control : MonoBehaviour
 
             if (levelup_array[3] >= 36 && levelup_array[3] < 49)
             {
-                button3_sprite.spriteName = RuntimeServices.op_Addition("arm", levelup_array[3] - 35);
+                button3_sprite.spriteName = "arm" + (levelup_array[3] - 35);
                 ResizeSprite("button3", button3_sprite.spriteName);
             }
 
             if (levelup_array[3] >= 49 && levelup_array[3] < 62)
             {
-                button3_sprite.spriteName = RuntimeServices.op_Addition("hel", levelup_array[3] - 48);
+                button3_sprite.spriteName = "hel" + (levelup_array[3] - 48);
                 ResizeSprite("button3", button3_sprite.spriteName);
             }
 
             if (levelup_array[3] >= 62 && levelup_array[3] < 75)
             {
-                button3_sprite.spriteName = RuntimeServices.op_Addition("sho", levelup_array[3] - 61);
+                button3_sprite.spriteName = "sho" + (levelup_array[3] - 61);
                 ResizeSprite("button3", button3_sprite.spriteName);
             }
         }
@@ -458,125 +457,125 @@ public class LevelUp_Control : MonoBehaviour
         }
 
         // Weapon slots get a wide 400 x 250 background, unlike the 300 x 360 used for other items.
-        backgroundtrans.transform.localScale = (Vector2)new Vector2(400, 250);
+        backgroundtrans.transform.localScale = new Vector2(400, 250);
         int weaponId = gun_ID;
         // Ids 23 to 26 and over 33 have no entry, so the picture keeps its previous scale before
         // the 0.8 factor.
         if (weaponId == 1)
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(197, 130);
+            picturetrans.transform.localScale = new Vector2(197, 130);
         }
         else if (weaponId == 2)
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(286, 140);
+            picturetrans.transform.localScale = new Vector2(286, 140);
         }
         else if (weaponId == 3)
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(340, 94);
+            picturetrans.transform.localScale = new Vector2(340, 94);
         }
         else if (weaponId == 4)
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(307, 136);
+            picturetrans.transform.localScale = new Vector2(307, 136);
         }
         else if (weaponId == 5)
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(323, 140);
+            picturetrans.transform.localScale = new Vector2(323, 140);
         }
         else if (weaponId == 6)
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(380, 140);
+            picturetrans.transform.localScale = new Vector2(380, 140);
         }
         else if (weaponId == 7)
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(400, 134);
+            picturetrans.transform.localScale = new Vector2(400, 134);
         }
         else if (weaponId == 8)
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(500, 110);
+            picturetrans.transform.localScale = new Vector2(500, 110);
         }
         else if (weaponId == 9)
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(470, 90);
+            picturetrans.transform.localScale = new Vector2(470, 90);
         }
         else if (weaponId == 10)
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(450, 133);
+            picturetrans.transform.localScale = new Vector2(450, 133);
         }
         else if (weaponId == 11)
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(400, 172);
+            picturetrans.transform.localScale = new Vector2(400, 172);
         }
         else if (weaponId == 12)
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(430, 153);
+            picturetrans.transform.localScale = new Vector2(430, 153);
         }
         else if (weaponId == 13)
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(500, 111);
+            picturetrans.transform.localScale = new Vector2(500, 111);
         }
         else if (weaponId == 14)
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(480, 123);
+            picturetrans.transform.localScale = new Vector2(480, 123);
         }
         else if (weaponId == 15)
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(470, 191);
+            picturetrans.transform.localScale = new Vector2(470, 191);
         }
         else if (weaponId == 16)
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(480, 141);
+            picturetrans.transform.localScale = new Vector2(480, 141);
         }
         else if (weaponId == 17)
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(500, 144);
+            picturetrans.transform.localScale = new Vector2(500, 144);
         }
         else if (weaponId == 18)
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(500, 195);
+            picturetrans.transform.localScale = new Vector2(500, 195);
         }
         else if (weaponId == 19)
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(525, 152);
+            picturetrans.transform.localScale = new Vector2(525, 152);
         }
         else if (weaponId == 20)
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(500, 246);
+            picturetrans.transform.localScale = new Vector2(500, 246);
         }
         else if (weaponId == 21)
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(520, 196);
+            picturetrans.transform.localScale = new Vector2(520, 196);
         }
         else if (weaponId == 22)
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(480, 235);
+            picturetrans.transform.localScale = new Vector2(480, 235);
         }
         else if (weaponId == 27)
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(59, 320);
+            picturetrans.transform.localScale = new Vector2(59, 320);
         }
         else if (weaponId == 28)
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(60, 255);
+            picturetrans.transform.localScale = new Vector2(60, 255);
         }
         else if (weaponId == 29)
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(38, 350);
+            picturetrans.transform.localScale = new Vector2(38, 350);
         }
         else if (weaponId == 30)
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(125, 333);
+            picturetrans.transform.localScale = new Vector2(125, 333);
         }
         else if (weaponId == 31)
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(50, 440);
+            picturetrans.transform.localScale = new Vector2(50, 440);
         }
         else if (weaponId == 32)
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(53, 520);
+            picturetrans.transform.localScale = new Vector2(53, 520);
         }
         else if (weaponId == 33)
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(98, 530);
+            picturetrans.transform.localScale = new Vector2(98, 530);
         }
 
         // Ids below 27 are shown level; 27 and up are drawn tall and narrow and turned 77 degrees
@@ -626,140 +625,140 @@ public class LevelUp_Control : MonoBehaviour
             backgroundtrans = button3_background;
         }
 
-        backgroundtrans.transform.localScale = (Vector2)new Vector2(300, 360);
+        backgroundtrans.transform.localScale = new Vector2(300, 360);
         string spriteKey = spritename;
         // Names not listed, such as "arm12" or "hel13", keep the picture's previous scale.
         if (spriteKey == "arm1")
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(232, 360);
+            picturetrans.transform.localScale = new Vector2(232, 360);
         }
         else if (spriteKey == "arm2")
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(232, 360);
+            picturetrans.transform.localScale = new Vector2(232, 360);
         }
         else if (spriteKey == "arm3")
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(259, 360);
+            picturetrans.transform.localScale = new Vector2(259, 360);
         }
         else if (spriteKey == "arm4")
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(259, 360);
+            picturetrans.transform.localScale = new Vector2(259, 360);
         }
         else if (spriteKey == "arm5")
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(350, 350);
+            picturetrans.transform.localScale = new Vector2(350, 350);
         }
         else if (spriteKey == "arm6")
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(350, 317);
+            picturetrans.transform.localScale = new Vector2(350, 317);
         }
         else if (spriteKey == "arm7")
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(343, 355);
+            picturetrans.transform.localScale = new Vector2(343, 355);
         }
         else if (spriteKey == "arm8")
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(307, 360);
+            picturetrans.transform.localScale = new Vector2(307, 360);
         }
         else if (spriteKey == "arm9")
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(307, 360);
+            picturetrans.transform.localScale = new Vector2(307, 360);
         }
         else if (spriteKey == "arm10")
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(316, 360);
+            picturetrans.transform.localScale = new Vector2(316, 360);
         }
         else if (spriteKey == "arm11")
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(307, 360);
+            picturetrans.transform.localScale = new Vector2(307, 360);
         }
         else if (spriteKey == "hel1")
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(320, 162);
+            picturetrans.transform.localScale = new Vector2(320, 162);
         }
         else if (spriteKey == "hel2")
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(300, 184);
+            picturetrans.transform.localScale = new Vector2(300, 184);
         }
         else if (spriteKey == "hel3")
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(316, 185);
+            picturetrans.transform.localScale = new Vector2(316, 185);
         }
         else if (spriteKey == "hel4")
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(222, 318);
+            picturetrans.transform.localScale = new Vector2(222, 318);
         }
         else if (spriteKey == "hel5")
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(222, 318);
+            picturetrans.transform.localScale = new Vector2(222, 318);
         }
         else if (spriteKey == "hel6")
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(222, 318);
+            picturetrans.transform.localScale = new Vector2(222, 318);
         }
         else if (spriteKey == "hel7")
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(320, 262);
+            picturetrans.transform.localScale = new Vector2(320, 262);
         }
         else if (spriteKey == "hel8")
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(233, 320);
+            picturetrans.transform.localScale = new Vector2(233, 320);
         }
         else if (spriteKey == "hel9")
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(246, 320);
+            picturetrans.transform.localScale = new Vector2(246, 320);
         }
         else if (spriteKey == "hel10")
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(240, 320);
+            picturetrans.transform.localScale = new Vector2(240, 320);
         }
         else if (spriteKey == "hel11")
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(240, 320);
+            picturetrans.transform.localScale = new Vector2(240, 320);
         }
         else if (spriteKey == "sho1")
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(302, 150);
+            picturetrans.transform.localScale = new Vector2(302, 150);
         }
         else if (spriteKey == "sho2")
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(302, 175);
+            picturetrans.transform.localScale = new Vector2(302, 175);
         }
         else if (spriteKey == "sho3")
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(308, 150);
+            picturetrans.transform.localScale = new Vector2(308, 150);
         }
         else if (spriteKey == "sho4")
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(302, 230);
+            picturetrans.transform.localScale = new Vector2(302, 230);
         }
         else if (spriteKey == "sho5")
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(302, 148);
+            picturetrans.transform.localScale = new Vector2(302, 148);
         }
         else if (spriteKey == "sho6")
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(302, 294);
+            picturetrans.transform.localScale = new Vector2(302, 294);
         }
         else if (spriteKey == "sho7")
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(315, 286);
+            picturetrans.transform.localScale = new Vector2(315, 286);
         }
         else if (spriteKey == "sho8")
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(310, 310);
+            picturetrans.transform.localScale = new Vector2(310, 310);
         }
         else if (spriteKey == "sho9")
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(310, 310);
+            picturetrans.transform.localScale = new Vector2(310, 310);
         }
         else if (spriteKey == "sho10")
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(320, 344);
+            picturetrans.transform.localScale = new Vector2(320, 344);
         }
         else if (spriteKey == "sho11")
         {
-            picturetrans.transform.localScale = (Vector2)new Vector2(310, 310);
+            picturetrans.transform.localScale = new Vector2(310, 310);
         }
 
         // The z angle is reset because a weapon shown earlier in this slot may have left it at 77.

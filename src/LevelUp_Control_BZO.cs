@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 /// <summary>
@@ -59,7 +58,7 @@ public class LevelUp_Control_BZO : MonoBehaviour
 
     public virtual void ShowUnlocks()
     {
-        levelup_title.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(Language.Get("MAP_TOP_LEVEL"), " "), Stuff.player_level);
+        levelup_title.text = Language.Get("MAP_TOP_LEVEL") + " " + Stuff.player_level;
         int level;
         // Without new pricing no table is chosen, so the two zeros from the constructor leave no
         // slot shown.
@@ -171,7 +170,7 @@ public class LevelUp_Control_BZO : MonoBehaviour
             if (levelup_array[1] > 0 && levelup_array[1] < 36)
             {
                 // Sprite names are built as "gun" plus the id, e.g. 7 gives "gun7".
-                button1_sprite.spriteName = RuntimeServices.op_Addition("gun", levelup_array[1]);
+                button1_sprite.spriteName = "gun" + levelup_array[1];
                 ResizeSprite_Weapons(levelup_array[1]);
             }
         }
@@ -184,7 +183,7 @@ public class LevelUp_Control_BZO : MonoBehaviour
     {
         picturetrans = button1_sprite_obj;
         backgroundtrans = button1_background;
-        backgroundtrans.transform.localScale = (Vector2)new Vector2(400, 250);
+        backgroundtrans.transform.localScale = new Vector2(400, 250);
         picturetrans.transform.localScale = (Vector2)itemDB.spriteSize[gun_ID];
         picturetrans.transform.localScale = picturetrans.transform.localScale * 0.7f;
     }
