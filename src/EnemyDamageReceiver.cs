@@ -44,11 +44,11 @@ public class EnemyDamageReceiver : MonoBehaviour
 		zombie_impactReceiver = transform.root.GetComponent(typeof(ImpactReceiver_zombie)) as ImpactReceiver_zombie;
 		// A scene object named Player must exist, or this line throws.
 		player_location = GameObject.Find("Player").transform;
-		if ((bool)(GetComponent(typeof(BoxCollider)) as BoxCollider))
+		if (GetComponent(typeof(BoxCollider)))
 		{
 			capcollider = GetComponent(typeof(BoxCollider)) as BoxCollider;
 		}
-		if ((bool)GameObject.Find("_SuperSpawner"))
+		if (GameObject.Find("_SuperSpawner"))
 		{
 			zombie_count = (Zombie_Count)GameObject.Find("_SuperSpawner").GetComponent(typeof(Zombie_Count));
 		}
@@ -175,14 +175,14 @@ public class EnemyDamageReceiver : MonoBehaviour
 
 	public virtual void Detonate()
 	{
-		if ((bool)deathEffect)
+		if (deathEffect)
 		{
 			UnityEngine.Object.Instantiate(deathEffect, transform.position, transform.rotation);
 		}
 		// The emitter is stopped and detached so its live particles outlast the root destroyed
 		// below.
 		ParticleEmitter emitter = (ParticleEmitter)GetComponentInChildren(typeof(ParticleEmitter));
-		if ((bool)emitter)
+		if (emitter)
 		{
 			emitter.emit = false;
 			emitter.transform.parent = null;
@@ -193,7 +193,7 @@ public class EnemyDamageReceiver : MonoBehaviour
 	public virtual void ColliderOff()
 	{
 		// Head zones keep their collider here; ColliderOffHeadshot disables it regardless.
-		if (!is_head && (bool)capcollider)
+		if (!is_head && capcollider)
 		{
 			capcollider.enabled = false;
 		}
@@ -201,7 +201,7 @@ public class EnemyDamageReceiver : MonoBehaviour
 
 	public virtual void ColliderOn()
     {
-        if ((bool)capcollider)
+        if (capcollider)
         {
             capcollider.enabled = true;
         }
@@ -209,7 +209,7 @@ public class EnemyDamageReceiver : MonoBehaviour
 
 	public virtual void ColliderOffHeadshot()
     {
-        if ((bool)capcollider)
+        if (capcollider)
         {
             capcollider.enabled = false;
         }

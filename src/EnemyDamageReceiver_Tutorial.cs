@@ -114,12 +114,12 @@ public class EnemyDamageReceiver_Tutorial : MonoBehaviour
 
 	public virtual void Detonate()
 	{
-		if ((bool)deathEffect)
+		if (deathEffect)
 		{
 			UnityEngine.Object.Instantiate(deathEffect, transform.position, transform.rotation);
 		}
 		ParticleEmitter emitter = (ParticleEmitter)GetComponentInChildren(typeof(ParticleEmitter));
-		if ((bool)emitter)
+		if (emitter)
 		{
 			emitter.emit = false;
 			emitter.transform.parent = null;

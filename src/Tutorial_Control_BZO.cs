@@ -115,9 +115,9 @@ public class Tutorial_Control_BZO : MonoBehaviour
 	/// </summary>
 	public virtual void  Awake()
 	{
-		if((bool)GameObject.Find("MusicPlayer"))
+		if(GameObject.Find("MusicPlayer"))
 		musicplayer = GameObject.Find("MusicPlayer").GetComponent(typeof(music_player)) as music_player;
-		if((bool)GameObject.Find("_SuperSpawner"))
+		if(GameObject.Find("_SuperSpawner"))
 		zombiecount = GameObject.Find("_SuperSpawner").GetComponent(typeof(Zombie_Count)) as Zombie_Count;
 		// Equip slots 14 and 15 get one item each here; Step_180 raises the same indices to 3 and
 		// Step_190 restores these same values, so the four equip indices must stay in step across
@@ -542,14 +542,14 @@ public class Tutorial_Control_BZO : MonoBehaviour
 		yield return new WaitForSeconds(4);
 		// The implicit bool check on a UnityEngine.Object skips icons that are unassigned or
 		// destroyed.
-		if((bool)down_icon_2)
+		if(down_icon_2)
 		down_icon_2.SetActive(true);
 		Step_110_start = true;
 	}
 	
 	public virtual void  Step_120()
 	{
-		if((bool)down_icon_3)
+		if(down_icon_3)
 		down_icon_3.SetActive(true);
 	}
 	
@@ -620,7 +620,7 @@ public class Tutorial_Control_BZO : MonoBehaviour
 		subtitle.text = Language.Get("SUBTITLES_PRAISE_KEEPGOING");
 		Stuff.new_subtitle = true;
 		audio.Play();
-		if((bool)down_icon_3)
+		if(down_icon_3)
 		down_icon_3.SetActive(true);
 		mid_waypoint.DisplayStyle = Waypoint.Display.NOT;
 	}

@@ -131,7 +131,7 @@ public class Zombie_Brain : UnityEngine.MonoBehaviour
         if (is_burnt && !is_puker) is_red = false;
         if (is_red) is_angry = true;
         random_skincolor_select = UnityEngine.Random.Range(0, 5);
-        if ((bool) UnityEngine.GameObject.Find("_SuperSpawner")) zombiecount = UnityEngine.GameObject.Find("_SuperSpawner").GetComponent(typeof(Zombie_Count)) as Zombie_Count;
+        if (UnityEngine.GameObject.Find("_SuperSpawner")) zombiecount = UnityEngine.GameObject.Find("_SuperSpawner").GetComponent(typeof(Zombie_Count)) as Zombie_Count;
         agent = (UnityEngine.NavMeshAgent) GetComponent("NavMeshAgent");
         meca_animator = GetComponent(typeof(UnityEngine.Animator)) as UnityEngine.Animator;
         player = UnityEngine.GameObject.Find("Player").transform;
@@ -238,7 +238,7 @@ public class Zombie_Brain : UnityEngine.MonoBehaviour
             if (!has_skirt) meca_animator.SetInteger("Death_Select", 2);
             meca_animator.speed = 1.8f;
             agent.angularSpeed = 3600;
-            if ((bool) explosion_position) agent.destination = explosion_position.position;
+            if (explosion_position) agent.destination = explosion_position.position;
         }
         if (hitpoints <= half_hitpoints && !is_half_health) is_half_health = true;
         // DieOff kills the zombie 0 or 1 second after the mission completes. set_to_die stops it
@@ -264,7 +264,7 @@ public class Zombie_Brain : UnityEngine.MonoBehaviour
         meca_animator.SetFloat("Health", hitpoints);
         agent_speed = agent.velocity.magnitude;
         meca_animator.SetFloat("Speed", agent_speed);
-        if ((bool) target && !(explosion && hitpoints <= 0)) agent.destination = target.position;
+        if (target && !(explosion && hitpoints <= 0)) agent.destination = target.position;
         dist_to_target = UnityEngine.Vector3.Distance(transform.position, target.position);
         dist_to_player = UnityEngine.Vector3.Distance(transform.position, player.position);
         meca_animator.SetFloat("Distance", dist_to_target);
@@ -513,7 +513,7 @@ public class Zombie_Brain : UnityEngine.MonoBehaviour
                 distracted_start_countdown = true;
                 StartCoroutine_Auto(DistractedCountDown());
             }
-            if ((bool) distracted_target) target = distracted_target;
+            if (distracted_target) target = distracted_target;
         } else if (is_prespawn && !playerhealth.dead) {
             // A prespawn zombie retargets the player only beyond 10 units. Closer, it keeps its
             // current target.
@@ -712,7 +712,7 @@ public class Zombie_Brain : UnityEngine.MonoBehaviour
     public virtual void PlaySounds()
     {
         if (sound_wait_count <= 0 && hitpoints > 0) {
-            if ((bool) sound_default && dist_to_player < sound_play_distance && !audio.isPlaying) {
+            if (sound_default && dist_to_player < sound_play_distance && !audio.isPlaying) {
                 if (meca_animator.GetCurrentAnimatorStateInfo(0).nameHash == walk) {
                     audio.clip = sound_default;
                     audio.pitch = UnityEngine.Random.Range(0.95f, 1.1f);
@@ -720,19 +720,19 @@ public class Zombie_Brain : UnityEngine.MonoBehaviour
                 }
             }
             // The running sound carries 10 units farther than the walking sound.
-            if ((bool) sound_run_far && !audio.isPlaying && dist_to_player < sound_play_distance + 10) {
+            if (sound_run_far && !audio.isPlaying && dist_to_player < sound_play_distance + 10) {
                 if (meca_animator.GetCurrentAnimatorStateInfo(0).nameHash == attackState_2) {
                     audio.clip = sound_run_far;
                     audio.Play();
                 }
             }
-            if ((bool) sound_attack_0 && !audio.isPlaying) {
+            if (sound_attack_0 && !audio.isPlaying) {
                 if (meca_animator.GetCurrentAnimatorStateInfo(0).nameHash == attackState_0) {
                     audio.clip = sound_attack_0;
                     audio.Play();
                 }
             }
-            if ((bool) sound_attack_1 && !audio.isPlaying) {
+            if (sound_attack_1 && !audio.isPlaying) {
                 if (meca_animator.GetCurrentAnimatorStateInfo(0).nameHash == attackState_1) {
                     audio.clip = sound_attack_1;
                     audio.Play();
@@ -740,7 +740,7 @@ public class Zombie_Brain : UnityEngine.MonoBehaviour
             }
             sound_wait_count = sound_wait;
         } else sound_wait_count = UnityEngine.Mathf.Max(0, sound_wait_count - UnityEngine.Time.deltaTime);
-        if ((bool) sound_getup)
+        if (sound_getup)
         {
             // Checking the current clip stops the get-up and hurt sounds from restarting every
             // frame.
@@ -752,7 +752,7 @@ public class Zombie_Brain : UnityEngine.MonoBehaviour
                 }
             }
         }
-        if ((bool) sound_hurt)
+        if (sound_hurt)
         {
             if (audio.clip != sound_hurt) {
                 if (meca_animator.GetCurrentAnimatorStateInfo(0).nameHash == hurt) {
@@ -762,7 +762,7 @@ public class Zombie_Brain : UnityEngine.MonoBehaviour
                 }
             }
         }
-        if ((bool) sound_die && !play_diesound_once && hitpoints <= 0) {
+        if (sound_die && !play_diesound_once && hitpoints <= 0) {
             play_diesound_once = true;
             audio.Stop();
             audio.clip = sound_die;
