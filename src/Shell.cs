@@ -15,12 +15,10 @@ public class Shell : MonoBehaviour
 
 	public virtual void Update()
 	{
-        Rigidbody rigidbody = this.rigidbody;
         // Force is added every frame, so the push depends on frame rate.
         rigidbody.AddRelativeForce(new Vector3(xVelocity * 1.1f, 0f, 0f));
-        Rigidbody rigibody2 = this.rigidbody;
         // Spin around local forward is rerolled each frame, between 0 and 20.
-        rigibody2.AddRelativeTorque(Vector3.forward * UnityEngine.Random.value * 20f);
+        rigidbody.AddRelativeTorque(Vector3.forward * UnityEngine.Random.value * 20f);
 	}
 
 	public virtual void Main()

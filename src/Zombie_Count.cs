@@ -2,7 +2,7 @@ using UnityEngine;
 using System;
 
 /// <summary>
-/// Shared state for all dogs: mission flags, kill counters and the per-type stats tables.
+/// Shared state for all zombies and dogs: mission flags, kill counters and the per-type stats tables.
 /// </summary>
 [Serializable]
 public class Zombie_Count : MonoBehaviour

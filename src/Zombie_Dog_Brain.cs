@@ -79,7 +79,7 @@ public class Zombie_Dog_Brain : MonoBehaviour
     {
         // The int overload excludes the max, so this is 0 to 4.
         random_skincolor_select = UnityEngine.Random.Range(0, 5);
-        if (((UnityEngine.Object) GameObject.Find("_SuperSpawner")))
+        if (GameObject.Find("_SuperSpawner"))
         {
             zombiecount = (Zombie_Count) GameObject.Find("_SuperSpawner").GetComponent(typeof(Zombie_Count));
         }
@@ -148,7 +148,7 @@ public class Zombie_Dog_Brain : MonoBehaviour
             {
                 // A dead dog caught in an explosion turns quickly toward the blast point.
                 agent.angularSpeed = 3600;
-                if (((UnityEngine.Object)(explosion_position)))
+                if (explosion_position)
                 {
                     agent.destination = explosion_position.position;
                 }
@@ -342,7 +342,7 @@ public class Zombie_Dog_Brain : MonoBehaviour
             }
         }
 
-        if (((UnityEngine.Object) sound_die))
+        if (sound_die)
         {
             // The play_diesound_once latch makes the death sound play once. Stop cuts off any bark
             // still playing.
@@ -388,7 +388,7 @@ public class Zombie_Dog_Brain : MonoBehaviour
             yield return new WaitForSeconds(4.5f);
             is_dead = true;
             yield return new WaitForSeconds(3f);
-            GameObject.Destroy(((UnityEngine.Component) this).gameObject);
+            GameObject.Destroy(gameObject);
         }
     }
 
@@ -404,7 +404,7 @@ public class Zombie_Dog_Brain : MonoBehaviour
                 StartCoroutine_Auto(DistractedCountDown());
             }
 
-            if (((UnityEngine.Object)(distracted_target)))
+            if (distracted_target)
             {
                 this.target = distracted_target;
             }
