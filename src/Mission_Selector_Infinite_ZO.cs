@@ -142,7 +142,7 @@ public class Mission_Selector_Infinite_ZO : MonoBehaviour
 		// before one of them clears it.
 		if (Stuff.language_has_changed_mapicons)
 		{
-			yield return new WaitForSeconds((float)1);
+			yield return new WaitForSeconds(1);
 			Stuff.language_has_changed_mapicons = false;
 		}
 	}
