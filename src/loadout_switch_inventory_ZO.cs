@@ -692,7 +692,7 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
         // characters long, or Substring throws.
         if (Stuff.inventory_item_selected && Stuff.inventory_item != null)
         {
-            if ((Stuff.inventory_item.Substring(0, 3)) == "gun")
+            if (Stuff.inventory_item.Substring(0, 3) == "gun")
             {
                 // The inventory item is "gun" followed by the numeric ID, for example "gun12"
                 // gives 12. int.Parse throws if the suffix is not a number.
@@ -733,7 +733,7 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                 }
                 Debug.Log("Gun equipped finished");
             }
-            if ((Stuff.inventory_item.Substring(0, 3)) == "arm" || ((Stuff.inventory_item.Substring(0, 3)) == "hel" || (Stuff.inventory_item.Substring(0, 3)) == "sho"))
+            if (Stuff.inventory_item.Substring(0, 3) == "arm" || Stuff.inventory_item.Substring(0, 3) == "hel" || Stuff.inventory_item.Substring(0, 3) == "sho")
             {
                 armor_category = Stuff.inventory_item.Substring(0, 3);
                 object_ID = int.Parse(Stuff.inventory_item.Substring(3));
@@ -828,7 +828,7 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                     star_position = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select NonStop").transform;
                 }
             }
-            if ((((Stuff.inventory_item.Substring(0, 3)) == "pow" && Stuff.inventory_item != "pow7")))
+            if (Stuff.inventory_item.Substring(0, 3) == "pow" && Stuff.inventory_item != "pow7")
             {
                 Stuff.store_category = "powerup";
                 pow_ID = int.Parse(Stuff.inventory_item.Substring(3));
@@ -903,7 +903,7 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                 }
                 Debug.Log("Power-Ups equipped finished");
             }
-            if ((Stuff.inventory_item.Substring(0, 3)) == "equ")
+            if (Stuff.inventory_item.Substring(0, 3) == "equ")
             {
                 Stuff.store_category = "equipment";
                 equ_ID = int.Parse(Stuff.inventory_item.Substring(3));
@@ -1441,7 +1441,7 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
         {
             // Each weapon entry must be at least three characters long. "000" and other non-gun
             // values give 0, which draws the faded gun1 placeholder.
-            if ((Stuff.weapons_equipped[k].Substring(0, 3)) == "gun")
+            if (Stuff.weapons_equipped[k].Substring(0, 3) == "gun")
             {
                 hold_gun = int.Parse(Stuff.weapons_equipped[k].Substring(3));
                 picture_scale = itemDB.spriteSize[hold_gun];
