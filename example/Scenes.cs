@@ -7,7 +7,7 @@ using UnityEngine;
 /// The scenes' objects, components and inspector values, built in code (no art); it is
 /// Host.SceneLoader. Paths name objects from their root ("UI_Root/Camera/Anchor/...").
 /// </summary>
-public static partial class Scenes
+public static class Scenes
 {
 	static readonly Dictionary<string, GameObject> built = new Dictionary<string, GameObject>();
 

@@ -73,28 +73,22 @@ public class HitBox : MonoBehaviour
 		// Hits count only while the swing clip is playing; isActive is not checked.
 		if (audio.isPlaying && audio.clip == weapon_swing)
         {
-            object[] array = new object[2]
-            {
-                null,
-                null
-            };
-            array[0] = damage;
             // Damage goes as a boxed float, and true tells ApplyDamage this is a melee hit.
-            array[1] = true;
+            object[] damage_args = new object[] { damage, true };
 
 			hit_material = collisionInfo.transform.tag;
             // Touching the Player deals no damage but still closes the swing below.
-            if (!(hit_material == "Player"))
+            if (hit_material != "Player")
             {
-                if (!(hit_material == "wood"))
+                if (hit_material != "wood")
                 {
-                    if (!(hit_material == "metal"))
+                    if (hit_material != "metal")
                     {
                         // Only these two tags take damage; any tag not listed gets the concrete
                         // effect.
-                        if ((hit_material == "SoldierHurt" || hit_material == "Enemy"))
+                        if (hit_material == "SoldierHurt" || hit_material == "Enemy")
                         {
-							collisionInfo.transform.SendMessage("ApplyDamage", array, SendMessageOptions.DontRequireReceiver);
+							collisionInfo.transform.SendMessage("ApplyDamage", damage_args, SendMessageOptions.DontRequireReceiver);
 							// Successive hits alternate between the two blood effects.
 							if (blood_hit_toggle)
 							{
