@@ -1,52 +1,54 @@
+using UnityEngine;
+
 [System.Serializable]
-public class Zombie_Brain : UnityEngine.MonoBehaviour
+public class Zombie_Brain : MonoBehaviour
 {
     public Zombie_Count zombiecount;
-    public UnityEngine.RuntimeAnimatorController walk_controller;
-    public UnityEngine.RuntimeAnimatorController creep_controller;
-    public UnityEngine.RuntimeAnimatorController skip_controller;
-    public UnityEngine.RuntimeAnimatorController jog_controller;
-    public UnityEngine.RuntimeAnimatorController puke_controller;
-    public UnityEngine.RuntimeAnimatorController boss_controller;
-    public UnityEngine.RuntimeAnimatorController firetoss_controller;
-    public UnityEngine.RuntimeAnimatorController walk_controller_rescue;
-    public UnityEngine.RuntimeAnimatorController creep_controller_rescue;
-    public UnityEngine.RuntimeAnimatorController skip_controller_rescue;
-    public UnityEngine.RuntimeAnimatorController jog_controller_rescue;
+    public RuntimeAnimatorController walk_controller;
+    public RuntimeAnimatorController creep_controller;
+    public RuntimeAnimatorController skip_controller;
+    public RuntimeAnimatorController jog_controller;
+    public RuntimeAnimatorController puke_controller;
+    public RuntimeAnimatorController boss_controller;
+    public RuntimeAnimatorController firetoss_controller;
+    public RuntimeAnimatorController walk_controller_rescue;
+    public RuntimeAnimatorController creep_controller_rescue;
+    public RuntimeAnimatorController skip_controller_rescue;
+    public RuntimeAnimatorController jog_controller_rescue;
     public int select_controller;
     public int walkaway_controller;
-    public UnityEngine.Transform target;
-    public UnityEngine.Transform player;
-    public UnityEngine.Transform flank_left;
-    public UnityEngine.Transform flank_right;
+    public Transform target;
+    public Transform player;
+    public Transform flank_left;
+    public Transform flank_right;
     public int target_select;
     public int target_select_ratio = 3;
     public bool target_has_bean_set;
-    public UnityEngine.Animator meca_animator;
-    public UnityEngine.NavMeshAgent agent;
+    public Animator meca_animator;
+    public NavMeshAgent agent;
     public float agent_speed;
     public float dist_to_target = 100F;
     public float dist_to_player = 100F;
     public int select_attack;
     public int select_angryrun_attack;
     public int select_death;
-    private int attackState_0 = UnityEngine.Animator.StringToHash("Base Layer.Attack_A_0");
-    private int attackState_1 = UnityEngine.Animator.StringToHash("Base Layer.Attack_A_1");
-    private int attackState_2 = UnityEngine.Animator.StringToHash("Base Layer.mutant_swipe_running");
-    private int deadState_0 = UnityEngine.Animator.StringToHash("Base Layer.Die_0");
-    private int deadState_1 = UnityEngine.Animator.StringToHash("Base Layer.Die_1");
-    private int deadState_2 = UnityEngine.Animator.StringToHash("Base Layer.Die_3_noskirt");
-    private int hurt = UnityEngine.Animator.StringToHash("Base Layer.Hurt");
-    private int get_up = UnityEngine.Animator.StringToHash("Base Layer.Get_Up");
-    private int angry_run = UnityEngine.Animator.StringToHash("Base Layer.two_cycle_run");
-    private int puke = UnityEngine.Animator.StringToHash("Base Layer.Puke");
-    private int idle = UnityEngine.Animator.StringToHash("Base Layer.Idle");
-    private int walk = UnityEngine.Animator.StringToHash("Base Layer.walk");
+    private int attackState_0 = Animator.StringToHash("Base Layer.Attack_A_0");
+    private int attackState_1 = Animator.StringToHash("Base Layer.Attack_A_1");
+    private int attackState_2 = Animator.StringToHash("Base Layer.mutant_swipe_running");
+    private int deadState_0 = Animator.StringToHash("Base Layer.Die_0");
+    private int deadState_1 = Animator.StringToHash("Base Layer.Die_1");
+    private int deadState_2 = Animator.StringToHash("Base Layer.Die_3_noskirt");
+    private int hurt = Animator.StringToHash("Base Layer.Hurt");
+    private int get_up = Animator.StringToHash("Base Layer.Get_Up");
+    private int angry_run = Animator.StringToHash("Base Layer.two_cycle_run");
+    private int puke = Animator.StringToHash("Base Layer.Puke");
+    private int idle = Animator.StringToHash("Base Layer.Idle");
+    private int walk = Animator.StringToHash("Base Layer.walk");
     public int does_getup;
     private bool got_up_once;
     public bool is_headshot;
     public bool headshot_activated;
-    public UnityEngine.GameObject headshot_effect;
+    public GameObject headshot_effect;
     public bool is_half_health;
     public bool is_hurt;
     public int does_get_angry_select;
@@ -56,24 +58,24 @@ public class Zombie_Brain : UnityEngine.MonoBehaviour
     public int defend_targetarea_select;
     public int select_defend_or_player;
     public float pointer_rotation_y;
-    public UnityEngine.GUIText debug_text;
+    public GUIText debug_text;
     public int random_skincolor_select;
     public bool is_distracted;
     public bool distracted_start_countdown;
     public float distracted_time;
-    public UnityEngine.Transform distracted_target;
+    public Transform distracted_target;
     public bool explosion;
-    public UnityEngine.Transform explosion_position;
-    public UnityEngine.GameObject pukePrefab;
+    public Transform explosion_position;
+    public GameObject pukePrefab;
     public bool emit_puke;
     public float time_wait = 0.1f;
     public float time_wait_count;
     public float bullet_speed = 300F;
-    public UnityEngine.Transform shootfrom;
-    public UnityEngine.Transform rotatefrom;
-    private UnityEngine.Vector3 adjusted_vector;
+    public Transform shootfrom;
+    public Transform rotatefrom;
+    private Vector3 adjusted_vector;
     public float normalSpread = 0.02f;
-    public UnityEngine.ParticleEmitter burntSmoke;
+    public ParticleEmitter burntSmoke;
     public bool reset;
     public PlayerHealth playerhealth;
     public bool player_is_dead;
@@ -81,19 +83,19 @@ public class Zombie_Brain : UnityEngine.MonoBehaviour
     public bool slowmo_activated;
     public float speed_memory;
     public float angularspeed_memory;
-    public UnityEngine.GameObject bomber_explode;
+    public GameObject bomber_explode;
     public int random_choice;
     public bool die_from_melee;
     public string ______;
-    public UnityEngine.AudioClip sound_default;
-    public UnityEngine.AudioClip sound_run_far;
-    public UnityEngine.AudioClip sound_attack_0;
-    public UnityEngine.AudioClip sound_attack_1;
-    public UnityEngine.AudioClip sound_getup;
-    public UnityEngine.AudioClip sound_hurt;
-    public UnityEngine.AudioClip sound_die;
-    public UnityEngine.AudioClip sound_puke;
-    public UnityEngine.AudioClip sound_head_splat;
+    public AudioClip sound_default;
+    public AudioClip sound_run_far;
+    public AudioClip sound_attack_0;
+    public AudioClip sound_attack_1;
+    public AudioClip sound_getup;
+    public AudioClip sound_hurt;
+    public AudioClip sound_die;
+    public AudioClip sound_puke;
+    public AudioClip sound_head_splat;
     public bool play_diesound_once;
     public bool play_pukesound_once;
     public float sound_wait = 2F;
@@ -102,7 +104,7 @@ public class Zombie_Brain : UnityEngine.MonoBehaviour
     public string _______________;
     public int zombie_ID;
     public string zombie_ID_string;
-    public UnityEngine.Transform head_bone;
+    public Transform head_bone;
     public float hitpoints = 100F;
     public float half_hitpoints;
     public float attack_damage = 5F;
@@ -130,21 +132,21 @@ public class Zombie_Brain : UnityEngine.MonoBehaviour
         }
         if (is_burnt && !is_puker) is_red = false;
         if (is_red) is_angry = true;
-        random_skincolor_select = UnityEngine.Random.Range(0, 5);
-        if (UnityEngine.GameObject.Find("_SuperSpawner")) zombiecount = UnityEngine.GameObject.Find("_SuperSpawner").GetComponent(typeof(Zombie_Count)) as Zombie_Count;
-        agent = (UnityEngine.NavMeshAgent) GetComponent("NavMeshAgent");
-        meca_animator = GetComponent(typeof(UnityEngine.Animator)) as UnityEngine.Animator;
-        player = UnityEngine.GameObject.Find("Player").transform;
-        flank_left = UnityEngine.GameObject.Find("Player/left_target").transform;
-        flank_right = UnityEngine.GameObject.Find("Player/right_target").transform;
-        playerhealth = UnityEngine.GameObject.Find("Player").GetComponent(typeof(PlayerHealth)) as PlayerHealth;
+        random_skincolor_select = Random.Range(0, 5);
+        if (GameObject.Find("_SuperSpawner")) zombiecount = GameObject.Find("_SuperSpawner").GetComponent(typeof(Zombie_Count)) as Zombie_Count;
+        agent = (NavMeshAgent) GetComponent("NavMeshAgent");
+        meca_animator = GetComponent(typeof(Animator)) as Animator;
+        player = GameObject.Find("Player").transform;
+        flank_left = GameObject.Find("Player/left_target").transform;
+        flank_right = GameObject.Find("Player/right_target").transform;
+        playerhealth = GameObject.Find("Player").GetComponent(typeof(PlayerHealth)) as PlayerHealth;
         // This replaces the inspector value with 4 to 5 seconds. The next line picks a distance of
         // 15 to 19.
-        sound_wait = 4 + UnityEngine.Random.value;
-        sound_play_distance = UnityEngine.Random.Range(15, 20);
+        sound_wait = 4 + Random.value;
+        sound_play_distance = Random.Range(15, 20);
         // The integer Random.Range excludes its upper bound, so the index stays below
         // random_position_totalsize.
-        target_select = UnityEngine.Random.Range(0, zombiecount.random_position_totalsize);
+        target_select = Random.Range(0, zombiecount.random_position_totalsize);
         target = zombiecount.random_position[target_select].transform;
     }
     public virtual void Start()
@@ -152,27 +154,27 @@ public class Zombie_Brain : UnityEngine.MonoBehaviour
         ZombieStats();
         // This writes the shared speed_type, so every zombie that starts afterwards on this level
         // uses it too.
-        if (UnityEngine.Application.loadedLevelName == "level_airport_back") zombiecount.speed_type = 2;
+        if (Application.loadedLevelName == "level_airport_back") zombiecount.speed_type = 2;
         // Calm prespawn zombies only walk (0) or creep (1). Otherwise the controller comes from
         // speed_type. 0 gives walk to skip, 1 creep or skip, 2 skip or jog, and anything else the
         // full range 0 to 3.
-        if (is_prespawn && !is_red && zombiecount.speed_type != 2) select_controller = UnityEngine.Random.Range(0, 2);
+        if (is_prespawn && !is_red && zombiecount.speed_type != 2) select_controller = Random.Range(0, 2);
         else {
             switch (zombiecount.speed_type) {
                 case 0:
-                    select_controller = UnityEngine.Random.Range(0, 3);
+                    select_controller = Random.Range(0, 3);
                     break;
                 case 1:
-                    select_controller = UnityEngine.Random.Range(1, 3);
+                    select_controller = Random.Range(1, 3);
                     break;
                 case 2:
-                    select_controller = UnityEngine.Random.Range(2, 4);
+                    select_controller = Random.Range(2, 4);
                     break;
                 case 3:
-                    select_controller = UnityEngine.Random.Range(0, 4);
+                    select_controller = Random.Range(0, 4);
                     break;
                 default:
-                    select_controller = UnityEngine.Random.Range(0, 4);
+                    select_controller = Random.Range(0, 4);
                     break;
             }
         }
@@ -184,10 +186,10 @@ public class Zombie_Brain : UnityEngine.MonoBehaviour
         half_hitpoints = hitpoints * 0.5f;
         // There is a 1 in angry_ratio chance to start angry. Burnt, fire-toss and prespawn zombies
         // are excluded.
-        angry_select = UnityEngine.Random.Range(0, zombiecount.angry_ratio);
+        angry_select = Random.Range(0, zombiecount.angry_ratio);
         if (angry_select == 0 && !is_burnt && !is_firetoss && !is_prespawn) is_angry = true;
         SetTarget();
-        select_death = UnityEngine.Random.Range(0, 5);
+        select_death = Random.Range(0, 5);
         // Skirted zombies always use death 0. Bosses never use death 2, the no-skirt clip.
         if (has_skirt) meca_animator.SetInteger("Death_Select", 0);
         else {
@@ -202,17 +204,17 @@ public class Zombie_Brain : UnityEngine.MonoBehaviour
         // roll of 0 to 3 gives 0, a 1 in 4 chance.
         if (!has_skirt && select_death > 1 && zombiecount.mission_type != "SNIPER" && !is_boss) {
             if (is_burnt) does_getup = 5;
-            else does_getup = UnityEngine.Random.Range(0, 4);
+            else does_getup = Random.Range(0, 4);
         } else does_getup = 0;
 
         // Undoes the head shrink that Headshot_Bonus applies.
-        head_bone.localScale = new UnityEngine.Vector3(1, 1, 1);
+        head_bone.localScale = new Vector3(1, 1, 1);
         select_angryrun_attack = 0;
         InvokeRepeating("SetTarget", 3, 1);
         InvokeRepeating("UpdatePlayerHealth", 0, 1);
         InvokeRepeating("FreqInvoke", 1, 0.1f);
         // The random start offset spreads the once-a-second checks across zombies.
-        InvokeRepeating("SecInvoke", UnityEngine.Random.value, 1);
+        InvokeRepeating("SecInvoke", Random.value, 1);
     }
     public virtual void Update()
     {
@@ -258,15 +260,15 @@ public class Zombie_Brain : UnityEngine.MonoBehaviour
         // Despawn's guard stops any repeat.
         if (hitpoints <= 0 && is_bomber) {
             is_bomber = false;
-            UnityEngine.Object.Instantiate(bomber_explode, transform.position, UnityEngine.Quaternion.identity);
+            Object.Instantiate(bomber_explode, transform.position, Quaternion.identity);
             StartCoroutine_Auto(Despawn());
         }
         meca_animator.SetFloat("Health", hitpoints);
         agent_speed = agent.velocity.magnitude;
         meca_animator.SetFloat("Speed", agent_speed);
         if (target && !(explosion && hitpoints <= 0)) agent.destination = target.position;
-        dist_to_target = UnityEngine.Vector3.Distance(transform.position, target.position);
-        dist_to_player = UnityEngine.Vector3.Distance(transform.position, player.position);
+        dist_to_target = Vector3.Distance(transform.position, target.position);
+        dist_to_player = Vector3.Distance(transform.position, player.position);
         meca_animator.SetFloat("Distance", dist_to_target);
         if (!playerhealth.dead) {
             if (zombiecount.mission_type != "DEFEND" && zombiecount.mission_type != "RESCUE" && zombiecount.mission_type != "SNIPER") {
@@ -279,7 +281,7 @@ public class Zombie_Brain : UnityEngine.MonoBehaviour
                 } else if (target != player && dist_to_player < 3 && target_has_bean_set) {
                     target = player;
                     target_has_bean_set = false;
-                    random_choice = UnityEngine.Random.Range(0, 3);
+                    random_choice = Random.Range(0, 3);
                     if (random_choice == 0) zombiecount.zombie_surround = true;
                 } else if (dist_to_target >= 4 && !target_has_bean_set) SetTarget();
             } else if (target != player && dist_to_player < 2 && target_has_bean_set) {
@@ -364,7 +366,7 @@ public class Zombie_Brain : UnityEngine.MonoBehaviour
             is_hurt = true;
             meca_animator.SetBool("Hurt", true);
             if (!is_angry && zombiecount.mission_type != "SNIPER" && !is_burnt && !is_firetoss && !playerhealth.dead) {
-                does_get_angry_select = UnityEngine.Random.Range(0, zombiecount.angry_ratio / 3 + 1);
+                does_get_angry_select = Random.Range(0, zombiecount.angry_ratio / 3 + 1);
                 if (does_get_angry_select == 0) AngryMode();
                 else meca_animator.SetBool("Angry", false);
             } else meca_animator.SetBool("Angry", false);
@@ -379,7 +381,7 @@ public class Zombie_Brain : UnityEngine.MonoBehaviour
     {
         agent.Stop();
         agent.speed = 0;
-        yield return new UnityEngine.WaitForSeconds(0.2f);
+        yield return new WaitForSeconds(0.2f);
         agent.Resume();
         target_has_bean_set = false;
         InitSpeed();
@@ -409,8 +411,8 @@ public class Zombie_Brain : UnityEngine.MonoBehaviour
                 // XP gets an extra 1.25 and is rounded. For example, xp_earn 20 on a walker with
                 // 10 kills gives round(20 × 0.4 × 1.25) = 10. Past 25 kills it gives round(20 ×
                 // 0.2 × 1.25) = 5.
-                zombiecount.level_xp = (int) (zombiecount.level_xp + UnityEngine.Mathf.Round(xp_earn * earn_factor * 1.25f));
-                zombiecount.level_money_earned = (int) (zombiecount.level_money_earned + UnityEngine.Mathf.Round(money_earn * earn_factor));
+                zombiecount.level_xp = (int) (zombiecount.level_xp + Mathf.Round(xp_earn * earn_factor * 1.25f));
+                zombiecount.level_money_earned = (int) (zombiecount.level_money_earned + Mathf.Round(money_earn * earn_factor));
                 zombiecount.level_kills = zombiecount.level_kills + 1;
                 if (die_from_melee) zombiecount.level_meleekills = zombiecount.level_meleekills + 1;
             }
@@ -418,12 +420,12 @@ public class Zombie_Brain : UnityEngine.MonoBehaviour
             // The live count drops even when the mission has ended and no reward was given.
             zombiecount.count = zombiecount.count - 1;
             StartCoroutine_Auto(Boss_Die());
-            BroadcastMessage("ColliderOff", UnityEngine.SendMessageOptions.DontRequireReceiver);
-            yield return new UnityEngine.WaitForSeconds(5);
+            BroadcastMessage("ColliderOff", SendMessageOptions.DontRequireReceiver);
+            yield return new WaitForSeconds(5);
             is_dead = true;
             if (is_burnt) burntSmoke.emit = false;
-            yield return new UnityEngine.WaitForSeconds(3);
-            UnityEngine.Object.Destroy(gameObject);
+            yield return new WaitForSeconds(3);
+            Object.Destroy(gameObject);
         }
     }
     /// <summary>
@@ -432,7 +434,7 @@ public class Zombie_Brain : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual System.Collections.IEnumerator Boss_Die()
     {
-        yield return new UnityEngine.WaitForSeconds(0.5f);
+        yield return new WaitForSeconds(0.5f);
         if (zombiecount.mission_type == "BOSS" && is_boss) {
             zombiecount.mission_complete = true;
             zombiecount.boss_mission_count = 0;
@@ -448,9 +450,9 @@ public class Zombie_Brain : UnityEngine.MonoBehaviour
         got_up_once = true;
         is_down = true;
         agent.speed = 0;
-        yield return new UnityEngine.WaitForSeconds(0.4f);
-        BroadcastMessage("ColliderOff", UnityEngine.SendMessageOptions.DontRequireReceiver);
-        yield return new UnityEngine.WaitForSeconds(4.5f);
+        yield return new WaitForSeconds(0.4f);
+        BroadcastMessage("ColliderOff", SendMessageOptions.DontRequireReceiver);
+        yield return new WaitForSeconds(4.5f);
         // A headshot during the 4.9 second wait keeps hitpoints negative, which sends the zombie
         // down the destroy branch below.
         if (!headshot_activated) hitpoints = half_hitpoints;
@@ -463,15 +465,15 @@ public class Zombie_Brain : UnityEngine.MonoBehaviour
             if (zombiecount.mission_type != "SNIPER" && !is_burnt && !playerhealth.dead) {
                 // After getting up the anger chance is 1 in (angry_ratio / 5 + 1). For example, a
                 // ratio of 10 gives 1 in 3.
-                does_get_angry_select = UnityEngine.Random.Range(0, zombiecount.angry_ratio / 5 + 1);
+                does_get_angry_select = Random.Range(0, zombiecount.angry_ratio / 5 + 1);
                 if (does_get_angry_select == 0) AngryMode();
                 else SetTarget();
             } else SetTarget();
-            BroadcastMessage("ColliderOn", UnityEngine.SendMessageOptions.DontRequireReceiver);
+            BroadcastMessage("ColliderOn", SendMessageOptions.DontRequireReceiver);
         } else {
             is_dead = true;
-            yield return new UnityEngine.WaitForSeconds(3);
-            UnityEngine.Object.Destroy(gameObject);
+            yield return new WaitForSeconds(3);
+            Object.Destroy(gameObject);
         }
     }
     /// <summary>
@@ -483,8 +485,8 @@ public class Zombie_Brain : UnityEngine.MonoBehaviour
         if (!headshot_activated) {
             headshot_activated = true;
             if (!zombiecount.mission_complete && !zombiecount.mission_failed) zombiecount.level_headshots = zombiecount.level_headshots + 1;
-            UnityEngine.Object.Instantiate(headshot_effect, head_bone.position, head_bone.rotation);
-            if (!is_boss) head_bone.localScale = new UnityEngine.Vector3(-0.02f, 0.02f, 0.02f);
+            Object.Instantiate(headshot_effect, head_bone.position, head_bone.rotation);
+            if (!is_boss) head_bone.localScale = new Vector3(-0.02f, 0.02f, 0.02f);
             // Forces hitpoints below zero so that Update's death branches run even if the shot
             // left health positive.
             hitpoints = -10;
@@ -492,14 +494,14 @@ public class Zombie_Brain : UnityEngine.MonoBehaviour
             does_getup = 0;
             audio.Stop();
             audio.clip = sound_head_splat;
-            audio.pitch = UnityEngine.Random.Range(0.85f, 1);
+            audio.pitch = Random.Range(0.85f, 1);
             audio.Play();
             // The headshot bonus is 30% of xp_earn and money_earn, truncated, so 25 becomes 7.
             // Unlike the headshot counter, it is added even after the mission has ended.
             zombiecount.level_xp = (int) (zombiecount.level_xp + xp_earn * 0.3f);
             zombiecount.level_money_earned = (int) (zombiecount.level_money_earned + money_earn * 0.3f);
-            yield return new UnityEngine.WaitForSeconds(0.4f);
-            BroadcastMessage("ColliderOffHeadshot", UnityEngine.SendMessageOptions.DontRequireReceiver);
+            yield return new WaitForSeconds(0.4f);
+            BroadcastMessage("ColliderOffHeadshot", SendMessageOptions.DontRequireReceiver);
         }
     }
     /// <summary>
@@ -521,24 +523,24 @@ public class Zombie_Brain : UnityEngine.MonoBehaviour
         } else if (is_angry && zombiecount.mission_type != "SNIPER" && !is_burnt && !playerhealth.dead) AngryMode();
         else if (!target_has_bean_set) {
             if (zombiecount.mission_type == "DEFEND" && target != player && !playerhealth.dead) {
-                select_defend_or_player = UnityEngine.Random.Range(0, 5);
+                select_defend_or_player = Random.Range(0, 5);
                 // In DEFEND a zombie goes for the player 1 time in 5, and pukers and fire-tossers
                 // always do. The rest pick one of the eight target_area_N children, numbered 0 to
                 // 7.
                 if (select_defend_or_player == 0 || is_puker || is_firetoss) {
                     if (!playerhealth.dead) target = player;
                 } else {
-                    defend_targetarea_select = UnityEngine.Random.Range(0, 8);
-                    target = UnityEngine.GameObject.Find(zombiecount.selected_defend_target + "/target_area_" + defend_targetarea_select).transform;
+                    defend_targetarea_select = Random.Range(0, 8);
+                    target = GameObject.Find(zombiecount.selected_defend_target + "/target_area_" + defend_targetarea_select).transform;
                 }
             } else if (zombiecount.mission_type == "RESCUE" && target != player && !playerhealth.dead) {
-                select_defend_or_player = UnityEngine.Random.Range(0, 3);
+                select_defend_or_player = Random.Range(0, 3);
                 if (select_defend_or_player == 0 || is_puker || is_firetoss) {
                     if (!playerhealth.dead) target = player;
                 } else {
                     // The soldier index runs from 0 to rescue_soldier_amount − 1. Only indices 0
                     // to 2 are mapped, and any higher index leaves target unchanged.
-                    defend_targetarea_select = UnityEngine.Random.Range(0, zombiecount.rescue_soldier_amount);
+                    defend_targetarea_select = Random.Range(0, zombiecount.rescue_soldier_amount);
                     switch (defend_targetarea_select) {
                         case 0:
                             target = zombiecount.rescue_soldier_1;
@@ -552,14 +554,14 @@ public class Zombie_Brain : UnityEngine.MonoBehaviour
                     }
                 }
             } else if (zombiecount.mission_type == "SNIPER" && !playerhealth.dead) {
-                defend_targetarea_select = UnityEngine.Random.Range(0, 8);
-                target = UnityEngine.GameObject.Find(zombiecount.selected_defend_target + "/target_area_" + defend_targetarea_select).transform;
+                defend_targetarea_select = Random.Range(0, 8);
+                target = GameObject.Find(zombiecount.selected_defend_target + "/target_area_" + defend_targetarea_select).transform;
             } else if (!playerhealth.dead) {
                 if (is_boss || is_puker || is_firetoss) target = player;
                 else {
                     // With the default ratio of 3 this is a third each for left flank, right flank
                     // and player. A larger ratio sends more zombies straight at the player.
-                    target_select = UnityEngine.Random.Range(0, target_select_ratio);
+                    target_select = Random.Range(0, target_select_ratio);
                     switch (target_select) {
                         case 0:
                             target = flank_left;
@@ -575,7 +577,7 @@ public class Zombie_Brain : UnityEngine.MonoBehaviour
             } else {
                 // With the player dead, zombies wander to random positions. target_has_bean_set
                 // stays false, so this rerolls on every call.
-                target_select = UnityEngine.Random.Range(0, zombiecount.random_position_totalsize);
+                target_select = Random.Range(0, zombiecount.random_position_totalsize);
                 target = zombiecount.random_position[target_select].transform;
             }
         }
@@ -601,8 +603,8 @@ public class Zombie_Brain : UnityEngine.MonoBehaviour
             if (zombiecount.mission_type == "SNIPER") {
                 agent.speed = 8;
                 agent.stoppingDistance = 1;
-                defend_targetarea_select = UnityEngine.Random.Range(0, 8);
-                target = UnityEngine.GameObject.Find(zombiecount.selected_defend_target + "/target_area_" + defend_targetarea_select).transform;
+                defend_targetarea_select = Random.Range(0, 8);
+                target = GameObject.Find(zombiecount.selected_defend_target + "/target_area_" + defend_targetarea_select).transform;
             }
         }
     }
@@ -695,7 +697,7 @@ public class Zombie_Brain : UnityEngine.MonoBehaviour
     }
     public virtual void WalkAway()
     {
-        walkaway_controller = UnityEngine.Random.Range(0, 2);
+        walkaway_controller = Random.Range(0, 2);
         switch (walkaway_controller) {
             case 0:
                 meca_animator.runtimeAnimatorController = walk_controller;
@@ -715,7 +717,7 @@ public class Zombie_Brain : UnityEngine.MonoBehaviour
             if (sound_default && dist_to_player < sound_play_distance && !audio.isPlaying) {
                 if (meca_animator.GetCurrentAnimatorStateInfo(0).nameHash == walk) {
                     audio.clip = sound_default;
-                    audio.pitch = UnityEngine.Random.Range(0.95f, 1.1f);
+                    audio.pitch = Random.Range(0.95f, 1.1f);
                     audio.Play();
                 }
             }
@@ -739,7 +741,7 @@ public class Zombie_Brain : UnityEngine.MonoBehaviour
                 }
             }
             sound_wait_count = sound_wait;
-        } else sound_wait_count = UnityEngine.Mathf.Max(0, sound_wait_count - UnityEngine.Time.deltaTime);
+        } else sound_wait_count = Mathf.Max(0, sound_wait_count - Time.deltaTime);
         if (sound_getup)
         {
             // Checking the current clip stops the get-up and hurt sounds from restarting every
@@ -771,7 +773,7 @@ public class Zombie_Brain : UnityEngine.MonoBehaviour
     }
     public virtual System.Collections.IEnumerator DistractedCountDown()
     {
-        yield return new UnityEngine.WaitForSeconds(distracted_time);
+        yield return new WaitForSeconds(distracted_time);
         is_distracted = false;
         distracted_start_countdown = false;
         target_has_bean_set = false;
@@ -786,22 +788,22 @@ public class Zombie_Brain : UnityEngine.MonoBehaviour
         // Shots are spaced time_wait apart, 0.1 seconds by default. Under slow motion they are 5×
         // apart and use half force.
         if (time_wait_count <= 0 && hitpoints > 0) {
-            UnityEngine.GameObject projectile_Instance = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(pukePrefab, shootfrom.position, rotatefrom.rotation);
+            GameObject projectile_Instance = (GameObject) Object.Instantiate(pukePrefab, shootfrom.position, rotatefrom.rotation);
             // IgnoreLayerCollision changes the global physics layer matrix, not just this
             // projectile.
-            UnityEngine.Physics.IgnoreLayerCollision(12, 14, true);
-            UnityEngine.Physics.IgnoreLayerCollision(12, 12, true);
+            Physics.IgnoreLayerCollision(12, 14, true);
+            Physics.IgnoreLayerCollision(12, 12, true);
             // Aim is forward plus a sideways offset of −0.5 to 0.5 and an upward offset of 0 to 1.
             // Force is bullet_speed plus 30 to 100.1, so 330–400.1 at the default of 300.
-            adjusted_vector = transform.forward + new UnityEngine.Vector3((1 - 2 * UnityEngine.Random.value) / 2, UnityEngine.Random.value, 0);
+            adjusted_vector = transform.forward + new Vector3((1 - 2 * Random.value) / 2, Random.value, 0);
             if (!zombiecount.slowmo_grenade_on) {
-                projectile_Instance.rigidbody.AddForce(adjusted_vector * (bullet_speed + UnityEngine.Random.Range(30f, 100.1f)));
+                projectile_Instance.rigidbody.AddForce(adjusted_vector * (bullet_speed + Random.Range(30f, 100.1f)));
                 time_wait_count = time_wait;
             } else {
-                projectile_Instance.rigidbody.AddForce(adjusted_vector * (bullet_speed + UnityEngine.Random.Range(30f, 100.1f)) * 0.5f);
+                projectile_Instance.rigidbody.AddForce(adjusted_vector * (bullet_speed + Random.Range(30f, 100.1f)) * 0.5f);
                 time_wait_count = time_wait * 5;
             }
-        } else time_wait_count = UnityEngine.Mathf.Max(0, time_wait_count - UnityEngine.Time.deltaTime);
+        } else time_wait_count = Mathf.Max(0, time_wait_count - Time.deltaTime);
     }
     public virtual void UpdatePlayerHealth()
     {
@@ -821,14 +823,14 @@ public class Zombie_Brain : UnityEngine.MonoBehaviour
     {
         // Runs 10 times per second. The attack variant is rerolled while within 4 units.
         if (!is_puker && dist_to_target < 4) {
-            select_attack = UnityEngine.Random.Range(0, 2);
+            select_attack = Random.Range(0, 2);
             if (select_attack == 0) meca_animator.SetInteger("Attack_Select", 0);
             else meca_animator.SetInteger("Attack_Select", 1);
         }
         if (is_angry) {
             // Angry zombies skip obstacle avoidance except within 3 units of the target.
-            if (dist_to_target < 3) agent.obstacleAvoidanceType = UnityEngine.ObstacleAvoidanceType.LowQualityObstacleAvoidance;
-            else agent.obstacleAvoidanceType = UnityEngine.ObstacleAvoidanceType.NoObstacleAvoidance;
+            if (dist_to_target < 3) agent.obstacleAvoidanceType = ObstacleAvoidanceType.LowQualityObstacleAvoidance;
+            else agent.obstacleAvoidanceType = ObstacleAvoidanceType.NoObstacleAvoidance;
         }
     }
     public virtual void SecInvoke()
@@ -880,7 +882,7 @@ public class Zombie_Brain : UnityEngine.MonoBehaviour
     public virtual System.Collections.IEnumerator DieOff()
     {
         // The integer Range gives a delay of 0 or 1 second.
-        yield return new UnityEngine.WaitForSeconds(UnityEngine.Random.Range(0, 2));
+        yield return new WaitForSeconds(Random.Range(0, 2));
         hitpoints = 0;
     }
     public virtual void Main()

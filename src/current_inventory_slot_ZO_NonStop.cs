@@ -1,8 +1,10 @@
+using UnityEngine;
+
 /// <summary>
 /// current_inventory_slot_ZO_NonStop.
 /// </summary>
 [System.Serializable]
-public class current_inventory_slot_ZO_NonStop : UnityEngine.MonoBehaviour
+public class current_inventory_slot_ZO_NonStop : MonoBehaviour
 {
 	/// <summary>
 	/// The NonStop image.
@@ -12,7 +14,7 @@ public class current_inventory_slot_ZO_NonStop : UnityEngine.MonoBehaviour
 	/// <summary>
 	/// The metalbackground.
 	/// </summary>
-	public UnityEngine.Transform metalbackground;
+	public Transform metalbackground;
 
 	/// <summary>
 	/// Set the flag to true after resizing the background and change color of the sprite 
@@ -26,7 +28,7 @@ public class current_inventory_slot_ZO_NonStop : UnityEngine.MonoBehaviour
 	public virtual void Update()
 	{
 		// Resets the Non-stop hightligh frame.
-		if(Stuff.inventory_slot != this.name) this.transform.Find("Background_highlight").transform.localScale = new UnityEngine.Vector2(0, 0);
+		if(Stuff.inventory_slot != this.name) this.transform.Find("Background_highlight").transform.localScale = new Vector2(0, 0);
 
 		// Once the completion check has passed, the flag stops it from running again on later
 		// frames.
@@ -39,8 +41,8 @@ public class current_inventory_slot_ZO_NonStop : UnityEngine.MonoBehaviour
 				nonstop_set = true;
 				// The highlight frame is permanently enlarged, and the icon is shown at full
 				// color.
-				metalbackground.localScale = new UnityEngine.Vector3(220, 100, 1);
-				nonstop_image.color = new UnityEngine.Color32(255, 255, 255, 255);
+				metalbackground.localScale = new Vector3(220, 100, 1);
+				nonstop_image.color = new Color32(255, 255, 255, 255);
 			}
 		}
 	}
@@ -56,6 +58,6 @@ public class current_inventory_slot_ZO_NonStop : UnityEngine.MonoBehaviour
 		
 		Stuff.inventory_slot = this.name;
 		Stuff.inventory_button_clicked = true;
-		this.transform.Find("Background_highlight").transform.localScale = new UnityEngine.Vector2(220, 100);
+		this.transform.Find("Background_highlight").transform.localScale = new Vector2(220, 100);
 	}
 }
